@@ -1,0 +1,18 @@
+namespace elbelia.common.Enums
+{
+    /// <summary>
+    /// Success is 0, so an unset result reads as success. The other outcomes are numbered
+    /// explicitly from 1.
+    /// </summary>
+    public enum ChangePasswordResults
+    {
+        [EnumDescription("Başarılı")]
+        Success = 0,
+        [EnumDescription("Verilen bilgiler hatalı")]
+        InvalidData = 1,
+        [EnumDescription("Zorunlu alanlar boş geçilemez")]
+        EmptyData = 2,
+        [EnumDescription("Veritabanı hatası veya erişimi yok")]
+        DbError = 3
+    }
+}

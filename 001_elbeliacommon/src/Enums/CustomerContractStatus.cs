@@ -1,0 +1,17 @@
+namespace elbelia.common.Enums
+{
+    /// <summary>
+    /// Steps are spaced by ten, so new states can be placed between them.
+    /// </summary>
+    public enum CustomerContractStatus
+    {
+        [EnumDescription("Yeni")]
+        New = 0,
+
+        [EnumDescription("Entegratör İmzaladı")]
+        SignedByIntegrator = 10,
+
+        [EnumDescription("Kısmi Tahsilat Yapıldı")]
+        SignedByCustomer = 20
+    }
+}

@@ -1,0 +1,13 @@
+namespace elbelia.common.Enums
+{
+    /// <summary>
+    /// Fail is zero, so a default result reads as failure until set to Completed.
+    /// </summary>
+    public enum WorkFlowOperation
+    {
+        [EnumDescription("Hata oluştu")]
+        Fail = 0,
+        [EnumDescription("İşlem(ler) tamamlandı")]
+        Completed = 1
+    }
+}

@@ -1,0 +1,31 @@
+namespace elbelia.data.Context
+{
+    using System;
+    using System.Collections.Generic;
+    
+    /// <summary>
+    /// Distributor owning dealers; distributorusers links users to it.
+    /// </summary>
+    public class distributors
+    {
+        /// <summary>
+        /// Collection starts empty so users can be added before the entity is saved.
+        /// </summary>
+        public distributors()
+        {
+            this.distributorusers = new HashSet<distributorusers>();
+        }
+    
+        public int dbid { get; set; }
+        public string title { get; set; }
+        public string phone { get; set; }
+        public string email { get; set; }
+        public Nullable<System.DateTime> insert_datetime { get; set; }
+        public int insert_user { get; set; }
+        public Nullable<System.DateTime> update_datetime { get; set; }
+        public int update_user { get; set; }
+        public int active_flag { get; set; }
+    
+        public virtual ICollection<distributorusers> distributorusers { get; set; }
+    }
+}

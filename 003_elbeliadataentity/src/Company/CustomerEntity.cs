@@ -1,0 +1,12 @@
+namespace elbelia.data.entity.Company
+{
+    /// <summary>
+    /// A company record that also carries the login name and password for the customer's user.
+    /// </summary>
+    public class CustomerEntity : CompanyEntity
+    {
+        //User
+        public string UserLoginName { get; set; }
+        public string UserPassword { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+namespace elbelia.data.entity.ServiceContracts
+{
+    /// <summary>
+    /// Registers the listed accounts for e-invoice, signed with the given certificate key and its
+    /// pin.
+    /// </summary>
+    [DataContract]
+    public class GibAccountProcessRequest : BaseRequest
+    {
+        [DataMember]
+        public List<int> AccountIds { get; set; }
+        /// <summary>
+        /// Selects which certificate signs the request; the pin below unlocks it.
+        /// </summary>
+        [DataMember]
+        public string CertificationKey { get; set; }
+        [DataMember]
+        public string Pin { get; set; }
+    }
+}

@@ -1,0 +1,220 @@
+using NLog;
+using System;
+using elbelia.common;
+using System.Linq;
+using ralvoNor;
+using System.Net.Http;
+using RestSharp;
+using ralvoNor.utils;
+using Newtonsoft.Json;
+using System.ServiceModel;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+using elbelia.form.ui32.ERPFaturaService;
+
+namespace elbelia.form.ui32
+{
+    public partial class Form1 : Form
+    {
+        internal ERPFaturaInterfaceClient wsclient;
+        private List<HMECertificateInfo> hMCertificateInfoList;
+        private ComboBox cmbprocessearchivecertificates;
+        private ComboBox cmbcanceleinvoicecertificates;
+        private ComboBox cmbprocesseinvoicecertificates;
+        private ComboBox cmbcancelearchivecertificates;
+        private ComboBox cmbprocessedespatchcertificates;
+        private ComboBox cmbcanceledespatchcertificates;
+        private ComboBox cmbprocessesevouchercertificates;
+        private ComboBox cmbcancelesevouchercertificates;
+        private ComboBox cmbprocessepreceiptcertificates;
+        private ComboBox cmbcancelepreceiptcertificates;
+        private ComboBox cmbcontractcertificates;
+        private DataGridView dgviewOrderProducts;
+        private DataGridViewTextBoxColumn order_id;
+        private DataGridViewTextBoxColumn order_datetime;
+        private DataGridViewTextBoxColumn confirm_datetime;
+        private DataGridViewTextBoxColumn product_name;
+        private DataGridViewTextBoxColumn counts;
+        private DataGridViewTextBoxColumn activation_datetime;
+        private DataGridViewTextBoxColumn seq;
+        private DataGridViewCheckBoxColumn updatable;
+        private DataGridViewCheckBoxColumn updated;
+        private ComboBox cmbprocesseticketcertificates;
+        private ComboBox cmbcanceleticketcertificates;
+        private ComboBox cmbprocessedovizcertificates;
+        private ComboBox cmbcanceldovizcertificates;
+        private ComboBox cmbprocesseadisyoncertificates;
+        private ComboBox cmbcanceladisyoncertificates;
+        private ComboBox cmbprocessesigortacertificates;
+        private ComboBox cmbcancelsigortacertificates;
+        private List<orderproducttype> orderproducts;
+        internal string selectedTaxnumber;
+        private HMECertificatePresenter presenter;
+        private static Logger logger;
+        private static volatile object orderlocker;
+        private static Regex unwantedRegex;
+
+        private void GetOrders(bool externalwaitscope = false)
+        {
+            // On success the cursor is reset only by the refresh, and only when the caller does
+            // not own the wait scope. Each error path resets it itself.
+            Cursor.Current = Cursors.WaitCursor;
+            // The lock keeps concurrent fetches from interleaving their Clear and Add calls on the
+            // shared orderproducts list.
+            lock (orderlocker)
+            {
+                try
+                {
+                    var _orders = wsclient.getOrders(selectedTaxnumber);
+                    // The service returns orders as a JSON array, so each element is read
+                    // dynamically. A missing or mistyped field throws at runtime and ends up in
+                    // the general Exception handler.
+                    var _dynamics = (dynamic)JsonConvert.DeserializeObject(_orders);
+                    // The list is cleared only after the remote call succeeds, so a failed call
+                    // leaves the previous orders in place. A failure partway through the loop
+                    // leaves the list partly filled and the grid is not refreshed.
+                    orderproducts.Clear();
+                    foreach (var one in _dynamics)
+                    {
+                        orderproducts.Add(new orderproducttype
+                        {
+                            order_id = (int)one.order_id.Value,
+                            order_datetime = (DateTime)one.order_datetime.Value,
+                            confirm_datetime = (DateTime)one.confirm_datetime.Value,
+                            seq = (int)one.seq.Value,
+                            product_name = one.product_name.Value,
+                            counts = (int)one.counts.Value,
+                            activation_datetime = (DateTime)one.activation_datetime.Value,
+                            updatable = ((DateTime)one.activation_datetime.Value) >= DateTime.Now.Date,
+                            updated = false,
+                        });
+                    }
+                    // GetOrders may run off the UI thread. Binding the grid must happen on the
+                    // thread that owns it, so the refresh is marshalled there while the lock is
+                    // still held.
+                    if (dgviewOrderProducts.InvokeRequired)
+                    {
+                        dgviewOrderProducts.Invoke(new MethodInvoker(() => { RefreshOrderProductsUI(externalwaitscope); }));
+                    }
+                    else
+                    {
+                        RefreshOrderProductsUI(externalwaitscope);
+                    }
+
+                }
+                catch (FaultException<ERPFaturaFaultType> e)
+                {
+                    // The cursor is reset and the form repainted before the modal box so the wait
+                    // cursor does not stay visible behind the message.
+                    Cursor.Current = Cursors.Default;
+                    this.Refresh();
+                    var _message = e.Detail.errordesc;
+                    Append(_message);
+                    Tools.logError(logger, _message, 0);
+                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                catch (CommunicationObjectFaultedException e)
+                {
+                    Cursor.Current = Cursors.Default;
+                    this.Refresh();
+                    var _message = "Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")";
+                    Append(_message);
+                    Tools.logError(logger, _message, 0);
+                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                catch (FaultException e)
+                {
+                    Cursor.Current = Cursors.Default;
+                    this.Refresh();
+                    var _message = "Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")";
+                    Append(_message);
+                    Tools.logError(logger, _message, 0);
+                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                catch (Exception e)
+                {
+                    Cursor.Current = Cursors.Default;
+                    this.Refresh();
+                    var _message = "Lokal bilgisayarda hata oluştu: " + e.Message;
+                    Append(_message);
+                    Tools.logError(logger, _message, 0);
+                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+        }
+
+        private void RefreshOrderProductsUI(bool externalwaitscope = false)
+        {
+            // ToArray binds a snapshot, so later clearing or refilling of orderproducts does not
+            // change the rows already shown.
+            dgviewOrderProducts.DataSource = orderproducts.Select(t =>
+                    new
+                    {
+                        t.order_id,
+                        t.order_datetime,
+                        t.confirm_datetime,
+                        t.seq,
+                        t.product_name,
+                        t.counts,
+                        t.activation_datetime,
+                    })
+                    .ToArray();
+            // When the caller manages its own wait cursor around several steps, it stays in place
+            // until the caller resets it.
+            if (!externalwaitscope) Cursor.Current = Cursors.Default;
+            // The seq column is part of the bound projection and is hidden here rather than left
+            // out, so its value stays in the row data.
+            dgviewOrderProducts.Columns["seq"].Visible = false;
+            dgviewOrderProducts.Columns["updated"].Visible = false;
+            dgviewOrderProducts.Columns["updatable"].Visible = false;
+            this.Refresh();
+        }
+
+        private void refresh_certificates(bool force = false)
+        {
+            var _result = loadCertificateInfos(force);
+            // The list is read from the presenter after loading, so it reflects what
+            // loadCertificateInfos just put there, including a forced reload.
+            hMCertificateInfoList = presenter.CertiticateInfos;
+            var _everyCertificateSource = hMCertificateInfoList.Select(t => new
+            {
+                text = t.VknTckn + "-" + unwantedRegex.Replace(t.OwnerName, " ") + "(" + t.SerialNo + ")",
+                hashstructurekey = t.HashStructreKeyValue,
+                serialno = t.SerialNo,
+                beginsdate = t.validFrom,
+                validto = t.validTo,
+                certificateinfo = t.ToJSONString(),
+                cardName = t.cardName,
+                slot = t.slot
+            }).OrderBy(t => t.text).ToList();
+
+            // Every combo is filled from the same sorted source, so all document types offer the
+            // same certificates in the same order.
+            fill_certificatecombo(cmbprocesseinvoicecertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcanceleinvoicecertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocessearchivecertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcancelearchivecertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocessedespatchcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcanceledespatchcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocessesevouchercertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcancelesevouchercertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocessepreceiptcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcancelepreceiptcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocesseticketcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcanceleticketcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocessedovizcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcanceldovizcertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocesseadisyoncertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcanceladisyoncertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbprocessesigortacertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcancelsigortacertificates, _everyCertificateSource);
+            fill_certificatecombo(cmbcontractcertificates, _everyCertificateSource);
+        }
+    }
+
+}
