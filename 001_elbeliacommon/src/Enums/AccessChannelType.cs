@@ -1,4 +1,3 @@
-using elbelia.common.Attributes;
 
 namespace elbelia.common.Enums
 {

@@ -1,4 +1,3 @@
-using elbelia.common.Attributes;
 using System;
 
 namespace elbelia.common.Enums

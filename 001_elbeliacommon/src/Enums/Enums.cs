@@ -1,4 +1,3 @@
-using elbelia.common.Models;
 
 namespace elbelia.common.Enums
 {
