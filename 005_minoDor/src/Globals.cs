@@ -2,6 +2,7 @@ using elbelia.common;
 using elbelia.common.Consts;
 using elbelia.common.Enums;
 using elbelia.data.Context;
+using torbeniaEntities = elbelia.data.Context.hmefaturaEntities;
 using Newtonsoft.Json;
 using NLog;
 using System;
@@ -2851,7 +2852,7 @@ namespace minoDor
 
                 // Throws, and so returns an error result, when the document has no
                 // UBLExtensions/UBLExtension/ExtensionContent chain.
-                XmlElement EXT = (XmlElement)((XmlElement)approvedXmlDoc.GetElementsByTagName("ext:UBLExtensions").Item(0)).GetElementsByTagName("ext:UBLExtension").Item(0).GetElementsByTagName("ext:ExtensionContent").Item(0);
+                XmlElement EXT = (XmlElement)((XmlElement)((XmlElement)approvedXmlDoc.GetElementsByTagName("ext:UBLExtensions").Item(0)).GetElementsByTagName("ext:UBLExtension").Item(0)).GetElementsByTagName("ext:ExtensionContent").Item(0);
 
                 XmlElement UBLVersionNode = (XmlElement)approvedXmlDoc.GetElementsByTagName("cbc:UBLVersionID").Item(0);
                 XmlElement CustomizationIDNode = (XmlElement)approvedXmlDoc.GetElementsByTagName("cbc:CustomizationID").Item(0);
