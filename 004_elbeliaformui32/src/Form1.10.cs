@@ -17,43 +17,6 @@ namespace elbelia.form.ui32
 {
     public partial class Form1 : Form
     {
-        internal ERPFaturaInterfaceClient wsclient;
-        private List<HMECertificateInfo> hMCertificateInfoList;
-        private ComboBox cmbprocessearchivecertificates;
-        private ComboBox cmbcanceleinvoicecertificates;
-        private ComboBox cmbprocesseinvoicecertificates;
-        private ComboBox cmbcancelearchivecertificates;
-        private ComboBox cmbprocessedespatchcertificates;
-        private ComboBox cmbcanceledespatchcertificates;
-        private ComboBox cmbprocessesevouchercertificates;
-        private ComboBox cmbcancelesevouchercertificates;
-        private ComboBox cmbprocessepreceiptcertificates;
-        private ComboBox cmbcancelepreceiptcertificates;
-        private ComboBox cmbcontractcertificates;
-        private DataGridView dgviewOrderProducts;
-        private DataGridViewTextBoxColumn order_id;
-        private DataGridViewTextBoxColumn order_datetime;
-        private DataGridViewTextBoxColumn confirm_datetime;
-        private DataGridViewTextBoxColumn product_name;
-        private DataGridViewTextBoxColumn counts;
-        private DataGridViewTextBoxColumn activation_datetime;
-        private DataGridViewTextBoxColumn seq;
-        private DataGridViewCheckBoxColumn updatable;
-        private DataGridViewCheckBoxColumn updated;
-        private ComboBox cmbprocesseticketcertificates;
-        private ComboBox cmbcanceleticketcertificates;
-        private ComboBox cmbprocessedovizcertificates;
-        private ComboBox cmbcanceldovizcertificates;
-        private ComboBox cmbprocesseadisyoncertificates;
-        private ComboBox cmbcanceladisyoncertificates;
-        private ComboBox cmbprocessesigortacertificates;
-        private ComboBox cmbcancelsigortacertificates;
-        private List<orderproducttype> orderproducts;
-        internal string selectedTaxnumber;
-        private HMECertificatePresenter presenter;
-        private static Logger logger;
-        private static volatile object orderlocker;
-        private static Regex unwantedRegex;
 
         private void GetOrders(bool externalwaitscope = false)
         {
@@ -186,8 +149,8 @@ namespace elbelia.form.ui32
                 text = t.VknTckn + "-" + unwantedRegex.Replace(t.OwnerName, " ") + "(" + t.SerialNo + ")",
                 hashstructurekey = t.HashStructreKeyValue,
                 serialno = t.SerialNo,
-                beginsdate = t.validFrom,
-                validto = t.validTo,
+                validFrom = t.validFrom,
+                validTo = t.validTo,
                 certificateinfo = t.ToJSONString(),
                 cardName = t.cardName,
                 slot = t.slot

@@ -46,7 +46,7 @@ namespace elbelia.form.ui32
         /// "tabs" is a bit mask: 8 for the document tabs, 4 for orders, 2 for contracts. For
         /// example, 12 switches the document tabs and orders together, and bit 1 is ignored.
         /// </summary>
-        private void setTabControlsAccessibility(bool enabled, int tabs)
+        private void setTabControlsAccessibility(bool enabled, int tabs = 14)
         {
             if ((tabs & 8) > 0)
             {

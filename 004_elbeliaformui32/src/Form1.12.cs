@@ -300,7 +300,7 @@ namespace elbelia.form.ui32
                                 // A status strictly between 20 and 1070 counts as an account still
                                 // open. If any such record exists for the current tax number, the
                                 // change is refused.
-                                bool hasCloseAccount = companylist.Any(t => t.vergi_no == customerTaxnumberInCustomers && (t.gibstatus > 20 && t.gibstatus < 1070 || t.earchivestatus > 20 && t.earchivestatus < 1070 || t.edespatchstatus > 20 && t.edespatchstatus < 1070 || t.esevoucherstatus > 20 && t.esevoucherstatus < 1070 || t.epreceiptstatus > 20 && t.epreceiptstatus < 1070 || t.eticketstatus > 20 && t.eticketstatus < 1070 || t.edovizsstatus > 20 && t.edovizsstatus < 1070 || t.ad > 20 && t.edovizsstatus < 1070 || t.ad > 20 && t.eadisyonsstatus < 1070 || t.ad > 20 && t.sigortastatus < 1070));
+                                bool hasCloseAccount = companylist.Any(t => t.vergi_no == customerTaxnumberInCustomers && (t.gibstatus > 20 && t.gibstatus < 1070 || t.earchivestatus > 20 && t.earchivestatus < 1070 || t.edespatchstatus > 20 && t.edespatchstatus < 1070 || t.esevoucherstatus > 20 && t.esevoucherstatus < 1070 || t.epreceiptstatus > 20 && t.epreceiptstatus < 1070 || t.eticketstatus > 20 && t.eticketstatus < 1070 || t.edovizsstatus > 20 && t.edovizsstatus < 1070 || t.edovizsstatus > 20 && t.edovizsstatus < 1070 || t.eadisyonsstatus > 20 && t.eadisyonsstatus < 1070 || t.sigortastatus > 20 && t.sigortastatus < 1070));
                                 if (hasCloseAccount)
                                 {
                                     msg = "GİB'de kapanmamış hesapları tespit edildi. Tüm hesapları kapatılmadan vergi numarası değişikliği yapılamaz";
@@ -330,13 +330,13 @@ namespace elbelia.form.ui32
                                         {
                                             if (taxnumbers != null)
                                             {
-                                                // Each entry is "name^taxnumber". For example,
-                                                // "Örnek^1234567890" gives name "Örnek" and
+                                                // Each entry is "taxnumber^name". For example,
+                                                // "1234567890^Örnek" gives name "Örnek" and
                                                 // taxnumber "1234567890". An entry without '^' makes
                                                 // Split(...)[1] throw, which is caught below.
                                                 customers =
                                                taxnumbers
-                            .Select(t => new { taxnumber = t.Split('^')[1], name = t.Split('^')[0] })
+                            .Select(t => new { taxnumber = t.Split('^')[0], name = t.Split('^')[1] })
                             .OrderBy(t => t.name).ToList<object>();
 
 

@@ -1,7 +1,5 @@
 using elbelia.common;
-using elbelia.esignature;
 using elbelia.form.ui32.ERPFaturaService;
-using elbelia.globals;
 using ralvoNor;
 using System;
 using System.Data;
@@ -318,6 +316,24 @@ namespace elbelia.form.ui32
                                         "Kapanış talebiniz Gelir İdaresi Başkanlığına (GİB) iletilmektedir." +
                                         Environment.NewLine +
                                         "GİB onay verdiğinde EDOVIZ servisiniz kullanıma kapanacaktır.";
+                                }
+                                else if (gibAccountRequestType == GibAccountRequestType.EAdisyon)
+                                {
+                                    msg = customerNameInCertificatex + "(" + customerTaxnumberInCustomers + ") hesabınızın E-Adisyon Kapanış talebiniz alınmıştır." +
+                                        Environment.NewLine +
+                                        Environment.NewLine +
+                                        "Kapanış talebiniz Gelir İdaresi Başkanlığına (GİB) iletilmektedir." +
+                                        Environment.NewLine +
+                                        "GİB onay verdiğinde E-Adisyon servisiniz kullanıma kapanacaktır.";
+                                }
+                                else if (gibAccountRequestType == GibAccountRequestType.Sigorta)
+                                {
+                                    msg = customerNameInCertificatex + "(" + customerTaxnumberInCustomers + ") hesabınızın E-Sigorta Komisyon Kapanış talebiniz alınmıştır." +
+                                        Environment.NewLine +
+                                        Environment.NewLine +
+                                        "Kapanış talebiniz Gelir İdaresi Başkanlığına (GİB) iletilmektedir." +
+                                        Environment.NewLine +
+                                        "GİB onay verdiğinde E-Sigorta Komisyon servisiniz kullanıma kapanacaktır.";
                                 }
                                 else
                                 {

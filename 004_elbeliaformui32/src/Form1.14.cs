@@ -8,14 +8,11 @@ using System.Text;
 using System.Windows.Forms;
 using elbelia.common;
 using elbelia.common.Enums;
-using elbelia.common.jobList;
-using elbelia.common.validation;
 using elbelia.form.ui32.ERPFaturaService;
-using hmefaturaClient.Security;
+using GibAccountRequestType = elbelia.form.ui32.ERPFaturaService.GibAccountRequestType;
 using minoDor;
 using Newtonsoft.Json;
 using NLog;
-using ResultCodeHelper = elbelia.common.jobList.ResultCodeHelper;
 using System.Diagnostics;
 using ralvoNor;
 

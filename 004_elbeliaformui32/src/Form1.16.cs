@@ -1,18 +1,5 @@
-using elbelia.law;
-using minoDor.BelgeToplama;
-using minoDor.BelgeToplama.LoginInfo;
-using minoDor.BelgeToplama.Objects;
-using minoDor.EFaturaManager;
-using minoDor.EFaturaManager.ESignature;
-using minoDor.Properties;
 using NLog;
 using RestSharp;
-using SagoAutomationService;
-using SagoAutomationService.Api;
-using SagoAutomationService.Models;
-using SagoAutomationService.Modules.Integration;
-using SagoAutomationService.Modules.Integration.Sales.StoreOrderModel;
-using SagoAutomationService.Modules.Warehouse;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Runtime.CompilerServices;
@@ -22,10 +9,7 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using elbelia.common;
-using elbelia.form.Controller;
-using elbelia.form.UI30.Logics;
 using elbelia.form.ui32.ERPFaturaService;
-using static minoDor.BelgeToplama.Objects.GIBUserRegisterModel;
 
 namespace elbelia.form.ui32
 {

@@ -39,7 +39,7 @@ namespace elbelia.form.ui32
             lbllogin.Refresh();
             // Only the hash travels to SignIn; the result is kept in a field, so later calls in
             // this session can use it without reading the password box again.
-            cryptedpass = sha256(pass);
+            cryptedpass = Security.sha256(pass);
             // A new client is created on every attempt, so a channel left faulted by an earlier
             // call is not reused.
             wsclient = new elbelia.form.ui32.ERPFaturaService.ERPFaturaInterfaceClient();

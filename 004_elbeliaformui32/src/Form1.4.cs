@@ -238,9 +238,7 @@ namespace elbelia.form.ui32
         {
             try
             {
-                // The exchange cancel passes the ticket-tab combo boxes and ticket PIN field
-                // together with the EExchange request type.
-                cancelAccountGeneric(cmbcanceletickets, cmbcanceleticketcertificates, txtcanceleticketpin.Text, ERPFaturaService.GibAccountRequestType.EExchange, null, null);
+                cancelAccountGeneric(cmbcanceldovizs, cmbcanceldovizcertificates, txtcanceledovizpin.Text, ERPFaturaService.GibAccountRequestType.EExchange, null, null);
             }
             catch (Exception ex)
             {
@@ -263,9 +261,7 @@ namespace elbelia.form.ui32
         {
             try
             {
-                // Cancelling an adisyon account also reads txtprocesseadisyonpin, the PIN field of
-                // the process tab, so the PIN has to be entered there.
-                cancelAccountGeneric(cmbcanceladisyons, cmbcanceladisyoncertificates, txtprocesseadisyonpin.Text, ERPFaturaService.GibAccountRequestType.EAdisyon, null, null);
+                cancelAccountGeneric(cmbcanceladisyons, cmbcanceladisyoncertificates, txtcanceleadisyonpin.Text, ERPFaturaService.GibAccountRequestType.EAdisyon, null, null);
             }
             catch (Exception ex)
             {
@@ -312,9 +308,7 @@ namespace elbelia.form.ui32
         {
             try
             {
-                // Cancelling an insurance account reads txtprocessesigortapin, the PIN field of
-                // the process tab.
-                cancelAccountGeneric(cmbcancelsigortas, cmbcancelsigortacertificates, txtprocessesigortapin.Text, ERPFaturaService.GibAccountRequestType.Sigorta, null, null);
+                cancelAccountGeneric(cmbcancelsigortas, cmbcancelsigortacertificates, txtcancelesigortapin.Text, ERPFaturaService.GibAccountRequestType.Sigorta, null, null);
             }
             catch (Exception ex)
             {

@@ -20,55 +20,6 @@ namespace elbelia.form.ui32
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        internal ERPFaturaService.ERPFaturaInterfaceClient wsclient;
-        private TextBox txtprocessearchivepin;
-        private TextBox txtcanceleinvoicepin;
-        private TextBox txtprocesseinvoicepin;
-        private TextBox txtpass;
-        private TextBox txtcancelearchivepin;
-        private TextBox txtprocessedespatchpin;
-        private TextBox txtcanceledespatchpin;
-        private TextBox txtprocessesevoucherpin;
-        private TextBox txtcancelesevoucherpin;
-        private PictureBox pictureBoxShowPass;
-        private PictureBox pictureBoxEInvoiceProcessPin;
-        private PictureBox pictureBoxEArchiveProcessPin;
-        private PictureBox pictureBoxEInvoiceCancelPin;
-        private PictureBox pictureBoxEArchiveCancelPin;
-        private PictureBox pictureBoxEDespatchProcessPin;
-        private PictureBox pictureBoxEDespatchCancelPin;
-        private PictureBox pictureBoxESEVoucherProcessPin;
-        private PictureBox pictureBoxESEVoucherCancelPin;
-        private PictureBox pictureBoxEPReceiptProcessPin;
-        private TextBox txtprocessepreceiptpin;
-        private PictureBox pictureBoxEPReceiptCancelPin;
-        private TextBox txtcancelepreceiptpin;
-        private PictureBox pictureBoxContractPin;
-        private TextBox txtcontractpin;
-        private ComboBox cmbprocesscontracts;
-        private DataGridView dgviewOrderProducts;
-        private Button btnupdateorder;
-        private DataGridViewTextBoxColumn order_id;
-        private DataGridViewTextBoxColumn order_datetime;
-        private DataGridViewTextBoxColumn confirm_datetime;
-        private DataGridViewTextBoxColumn product_name;
-        private DataGridViewTextBoxColumn counts;
-        private DataGridViewTextBoxColumn activation_datetime;
-        private DataGridViewTextBoxColumn seq;
-        private DataGridViewCheckBoxColumn updatable;
-        private DataGridViewCheckBoxColumn updated;
-        
-        public MonthCalendar MonthCalendar;
-        /// <summary>
-        /// The products of the loaded orders. The grid rows point back into this list through seq.
-        /// </summary>
-        private List<orderproducttype> orderproducts;
-        internal string selectedTaxnumber;
-        /// <summary>
-        /// The activation cell being edited. The calendar writes its date back to this cell.
-        /// </summary>
-        private DataGridViewCell lastActivationDateCell;
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Refreshes certificates, contracts and orders in that order. An exception in any step

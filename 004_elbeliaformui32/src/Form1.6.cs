@@ -7,17 +7,13 @@ using elbelia.common;
 using System.Management;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using hmEfatura;
-using static hmEfatura.hmEnums;
 using RestSharp;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using NLog;
-using static hmEfatura.Transfer;
 using System.ServiceModel;
 using minoDor;
 using Newtonsoft.Json;
-using elbelia.efatura.esign;
 
 namespace elbelia.form.ui32
 {

@@ -1,10 +1,5 @@
 using minoDor;
-using elbelia.database.core;
-using elbelia.database.ui;
-using elbelia.ExtensionMethods.util;
 using elbelia.common;
-using elbelia.form.ui.bundle;
-using elbelia.nlog;
 using NLog;
 using RestSharp;
 using System;

@@ -1,16 +1,9 @@
 using elbelia.common;
 using elbelia.common.Enums;
-using elbelia.form.ui32.Brige;
 using elbelia.form.ui32.ERPFaturaService;
-using hmefatura.gui.messages;
-using hmefatura.gui.models;
 using ralvoNor;
-using ralvoNor.models;
-using ralvoNor.services;
 using ralvoNor.transactions;
 using ralvoNor.utils;
-using ralvoNor.utils.support;
-using ralvoNor.utils.xml;
 using minoDor;
 using Newtonsoft.Json;
 using NLog;
@@ -27,7 +20,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using xml.classes;
 using DateTime = System.DateTime;
 using Timer = System.Threading.Timer;
 
@@ -44,10 +36,10 @@ namespace elbelia.form.ui32
         /// The hash of the configured password is computed once, when the form object is built.
         /// Changing the setting later has no effect until the program restarts.
         /// </summary>
-        string cryptedpass = Form1.sha256(ConfigurationManager.AppSettings["pass"]);
-        List<object> customers = null;
-        List<object> companylist = null;
-        List<object> contracts = new List<object>();
+        string cryptedpass = Security.sha256(ConfigurationManager.AppSettings["pass"]);
+        List<dynamic> customers = null;
+        List<dynamic> companylist = null;
+        List<dynamic> contracts = new List<dynamic>();
         List<orderproducttype> orderproducts = new List<orderproducttype>();
         internal string customerNameInCertificatex;
         String[] taxnumberOfCustomers = null;

@@ -1,7 +1,5 @@
-using elbelia.form.ui32.ESignatureSrv;
 using elbelia.form.ui32.ERPFaturaService;
 using elbelia.common;
-using minoDor.structs;
 using Microsoft.Win32;
 using NLog;
 using System;
