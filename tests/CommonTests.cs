@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using elbelia.common;
 using elbelia.common.Enums;
@@ -21,32 +20,37 @@ namespace elbelia.tests
         [Fact]
         public void IsItNumberFollowsTheDecimalSetting()
         {
+            Assert.Equal(1234, IsItNumberUnderSetting("tr-TR", "1.234"));
+            Assert.Equal(0, IsItNumberUnderSetting("tr-TR", "1,234"));
+            Assert.Equal(1234, IsItNumberUnderSetting("en-US", "1,234"));
+            Assert.Equal(42, IsItNumberUnderSetting(null, " 42 "));
+            Assert.Equal(0, IsItNumberUnderSetting(null, "abc"));
+        }
+
+        /// <summary>Tools.IsItNumber in an app domain whose .config has that decimal setting.</summary>
+        static int IsItNumberUnderSetting(string decimalSetting, string text)
+        {
+            var config = Path.GetTempFileName();
+            File.WriteAllText(config, "<configuration><appSettings>"
+                + (decimalSetting == null ? "" : "<add key=\"decimal\" value=\"" + decimalSetting + "\" />")
+                + "</appSettings></configuration>");
+            var domain = AppDomain.CreateDomain("decimal", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {
-                SetAppSetting("decimal", "tr-TR");
-                Assert.Equal(1234, Tools.IsItNumber("1.234"));
-                SetAppSetting("decimal", "en-US");
-                Assert.Equal(1234, Tools.IsItNumber("1.234"));
-                SetAppSetting("decimal", null);
-                Assert.Equal(42, Tools.IsItNumber(" 42 "));
-                Assert.Equal(0, Tools.IsItNumber("abc"));
+                domain.SetData("text", text);
+                domain.DoCallBack(IsItNumberInThisDomain);
+                return (int)domain.GetData("result");
             }
             finally
             {
-                SetAppSetting("decimal", null);
+                AppDomain.Unload(domain);
             }
         }
 
-        /// <summary>Changes this test run's own appSettings, as an edited .config would.</summary>
-        internal static void SetAppSetting(string key, string value)
+        static void IsItNumberInThisDomain()
         {
-            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            var config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove(key);
-            if (value != null)
-                config.AppSettings.Settings.Add(key, value);
-            config.Save();
-            ConfigurationManager.RefreshSection("appSettings");
+            var domain = AppDomain.CurrentDomain;
+            domain.SetData("result", Tools.IsItNumber((string)domain.GetData("text")));
         }
 
         [Fact]

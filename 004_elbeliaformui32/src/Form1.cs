@@ -443,7 +443,7 @@ namespace elbelia.form.ui32
                             presenter.cleanupCertificateResourceManager();
                             foreach (String resourceManager in resourceManagers)
                             {
-                                if (resourceManager.Equals(ESignResourceType.SMARTCARDS.ToString()))
+                                if (resourceManager.Equals(ESignResourceType.SmartCard.ToString()))
                                 {
                                     // A smart card or HSM that is still initialising may refuse
                                     // the first attempt. With 16 tries and 2100 ms between them, a
@@ -468,18 +468,18 @@ namespace elbelia.form.ui32
                                     if (!tmpResult.success)
                                     {
                                         result.addError("Smartcard/Hsm sertifikaları yüklenemedi");
-                                        logger.Error(Logging.logPattern, "T", "", "loadCertificateInfos cannot load a " + ESignResourceType.SMARTCARDS.ToString() + " type certificate resource manager error: " + string.Join("\n", tmpResult.getErrors));
+                                        logger.Error(Logging.logPattern, "T", "", "loadCertificateInfos cannot load a " + ESignResourceType.SmartCard.ToString() + " type certificate resource manager error: " + string.Join("\n", tmpResult.getErrors));
                                     }
 
                                 }
-                                else if (resourceManager.Equals(ESignResourceType.PFX.ToString()))
+                                else if (resourceManager.Equals(ESignResourceType.PfxFile.ToString()))
                                 {
                                     HMPfxManager pfxManager = new HMPfxManager();
                                     tmpResult = presenter.addNewCertificateResourceManager(pfxManager);
                                     if (!tmpResult.success)
                                     {
                                         result.addError("Pfx dosya sertifikaları yüklenemedi");
-                                        logger.Error(Logging.logPattern, "T", "", "loadCertificateInfos cannot load a " + ESignResourceType.PFX.ToString() + " type certificate resource manager error: " + string.Join("\n", tmpResult.getErrors));
+                                        logger.Error(Logging.logPattern, "T", "", "loadCertificateInfos cannot load a " + ESignResourceType.PfxFile.ToString() + " type certificate resource manager error: " + string.Join("\n", tmpResult.getErrors));
                                     }
                                 }
                             }

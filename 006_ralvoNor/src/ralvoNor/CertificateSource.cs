@@ -1,13 +1,12 @@
 using elbelia.common;
 using minoDor;
-using kamusmSign.Configurations;
+using static kamusmSign.Configurations;
 using NLog;
 using System.Text;
 using tr.gov.tubitak.uekae.esya.api.asn.x509;
 using tr.gov.tubitak.uekae.esya.api.common;
 using tr.gov.tubitak.uekae.esya.api.common.crypto;
 using tr.gov.tubitak.uekae.esya.api.common.util;
-using tr.gov.tubitak.uekae.esya.api.signature;
 using tr.gov.tubitak.uekae.esya.api.smartcard.pkcs11;
 
 namespace ralvoNor
@@ -18,7 +17,7 @@ namespace ralvoNor
     /// </summary>
     public class CertificateSource
     {
-        public Enums.ESignResourceType eSignResourceType { get; set; }
+        public elbelia.common.Enums.ESignResourceType eSignResourceType { get; set; }
         public CardType cardType { get; set; }
         public SmartCard smartCard { get; set; }
         public long slot { get; set; }

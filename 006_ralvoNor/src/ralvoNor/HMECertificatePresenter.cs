@@ -6,7 +6,7 @@ using System.Linq;
 using System.Configuration;
 using elbelia.common;
 using ralvoNor.utils;
-using kamusmSign.Configurations;
+using static kamusmSign.Configurations;
 
 namespace ralvoNor
 {

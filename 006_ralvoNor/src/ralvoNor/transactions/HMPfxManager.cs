@@ -7,7 +7,6 @@ using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using tr.gov.tubitak.uekae.esya.api.asn.x509;
-using tr.gov.tubitak.uekae.esya.api.certificate.validation.policy;
 using tr.gov.tubitak.uekae.esya.api.common;
 using tr.gov.tubitak.uekae.esya.api.common.crypto;
 using tr.gov.tubitak.uekae.esya.api.crypto;
@@ -45,10 +44,14 @@ namespace ralvoNor.transactions
         private string signatureAlgorithmStr = Algorithms.SIGNATURE_RSA_SHA256;
         private ECertificate signingCertificate;
         private ECertificate signRequestCertificate;
+        /// <summary>
+        /// The PFX file each signing certificate came from, by its hash key.
+        /// </summary>
+        private readonly Dictionary<String, String> pfxFilePaths = new Dictionary<String, String>();
 
         public HMPfxManager()
         {
-            this.ResourceType = elbelia.common.Enums.ESignResourceType.pfx;
+            this.ResourceType = elbelia.common.Enums.ESignResourceType.PfxFile;
             signCertificateHash = new Dictionary<String, CertificateSource>();
         }
 
@@ -134,8 +137,8 @@ namespace ralvoNor.transactions
         }
 
         /// <summary>
-        /// Signs with the private key from the last file that had a signing key. If no refresh has
-        /// found one, the key entry is null and this throws.
+        /// Signs with the private key loaded last: the chosen certificate's, opened with its PIN
+        /// just before signing. If none is loaded, the key entry is null and this throws.
         /// </summary>
         private byte[] signData(byte[] aData)
         {
@@ -218,9 +221,8 @@ namespace ralvoNor.transactions
                             {
                                 String alias = (String)enumerator.Current;
                                 // These fields are shared by the whole manager. Each file with a
-                                // signing key overwrites them, so sign() uses the key and
-                                // certificate of the last such file read, whatever hashKey a
-                                // caller passed.
+                                // signing key overwrites them; signing opens the chosen
+                                // certificate's own file again with the PIN it is given.
                                 signingBouncyCert = p12.GetCertificate(alias);
                                 ECertificate eCert = new ECertificate(signingBouncyCert.Certificate.GetEncoded());
                                 if (eCert.getExtensions().getKeyUsage().isDigitalSignature())
@@ -240,6 +242,7 @@ namespace ralvoNor.transactions
                                     // second file yielding the same Id therefore aborts the
                                     // refresh through the outer catch.
                                     signCertificateHash.Add(tempCertSource.Id, tempCertSource);
+                                    pfxFilePaths[tempCertSource.Id] = pfxFilePath;
                                     // Only the first alias with the digital signature key usage is
                                     // taken from each file.
                                     break;
@@ -412,6 +415,7 @@ namespace ralvoNor.transactions
                         signature.QualifyingProperties.SignedSignatureProperties.SigningTime = System.DateTime.Now;
                         // This manager is passed as the signer, so the signature value comes from
                         // sign() below, using the key held in the shared fields.
+                        getCertificateFromPfx(pfxFilePaths[hashKey], certSource.pin);
                         signature.sign(this);
 
                         returnResult = new elbelia.common.result();
@@ -552,6 +556,12 @@ namespace ralvoNor.transactions
 
 
                     signature.QualifyingProperties.SignedSignatureProperties.SigningTime = System.DateTime.Now;
+                    if (String.IsNullOrEmpty(certSource.pin))
+                    {
+                        returnResult.addError("PIN bilgisi verilmemiş");
+                        return returnResult;
+                    }
+                    getCertificateFromPfx(pfxFilePaths[hashKey], certSource.pin);
                     signature.sign(this);
                     File.Delete(tempPath);
 
@@ -703,6 +713,7 @@ namespace ralvoNor.transactions
                         signature.QualifyingProperties.SignedSignatureProperties.SignerRole = role;
 
                         signature.QualifyingProperties.SignedSignatureProperties.SigningTime = System.DateTime.Now;
+                        getCertificateFromPfx(pfxFilePaths[hashKey], certSource.pin);
                         signature.sign(this);
 
                         returnResult = new elbelia.common.result();

@@ -1,9 +1,8 @@
 using elbelia.common;
 using elbelia.common.Enums;
-using elbelia.data.source;
 using minoDor;
 using ralvoNor.utils;
-using kamusmSign.Configurations;
+using static kamusmSign.Configurations;
 using NLog;
 using System;
 using System.Collections.Generic;
@@ -133,7 +132,7 @@ namespace ralvoNor.transactions
 
                                             CertificateSource certificateSource = new CertificateSource()
                                             {
-                                                eSignResourceType = ESignResourceType.HMSmartCard,
+                                                eSignResourceType = ESignResourceType.SmartCard,
                                                 cardType = smartCard.getCardType(),
                                                 certificate = signCert,
                                                 pin = null,
@@ -808,7 +807,7 @@ namespace ralvoNor.transactions
         /// </summary>
         public HMSmartCardManager()
         {
-            ResourceType = ESignResourceType.HMSmartCard;
+            ResourceType = ESignResourceType.SmartCard;
             signCertificateHash = new Dictionary<string, CertificateSource>();
         }
 

@@ -1,0 +1,130 @@
+extern alias integrator;
+extern alias esign;
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.ServiceModel;
+using System.Threading;
+using System.Windows.Forms;
+using elbelia.form.ui32;
+using Xunit;
+
+namespace elbelia.tests
+{
+    /// <summary>
+    /// Runs Form1 as Program does, on one UI thread, against both stand-ins hosted in the test;
+    /// presses its buttons and answers its dialogs as a user would.
+    /// </summary>
+    public sealed class FormHarness : IDisposable
+    {
+        static readonly string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        static Thread uiThread;
+        static Form uiForm;
+
+        readonly ServiceHost integratorHost;
+        readonly HttpListener esignApi;
+        public readonly Form1 Form;
+
+        public FormHarness()
+        {
+            integratorHost = integrator::IntegratorStandIn.IntegratorHost.Open("net.tcp://127.0.0.1:8190/ERPFaturaService", Path.Combine(root, "stubs/IntegratorService/seed.json"));
+            esignApi = esign::ESignApiStandIn.ESignApiHost.Open("http://127.0.0.1:8191/", Path.Combine(root, "stubs/pfx"));
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            if (uiThread == null)
+            {
+                var ready = new ManualResetEvent(false);
+                uiThread = new Thread(() =>
+                {
+                    uiForm = new Form { ShowInTaskbar = false, Opacity = 0 };
+                    uiForm.Load += (s, e) => ready.Set();
+                    Application.Run(uiForm);
+                }) { IsBackground = true };
+                uiThread.SetApartmentState(ApartmentState.STA);
+                uiThread.Start();
+                ready.WaitOne();
+            }
+            Form = Ui(() => { var f = new Form1(); f.Show(); return f; });
+        }
+
+        public T Ui<T>(Func<T> func)
+        {
+            return (T)uiForm.Invoke(func);
+        }
+
+        public void Ui(Action action)
+        {
+            uiForm.Invoke(action);
+        }
+
+        /// <summary>A control or field of Form1 by its name.</summary>
+        public T Get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public string Log { get { return Ui(() => Get<TextBox>("textBox1").Text); } }
+
+        /// <summary>
+        /// Presses the button and answers each dialog it opens with the next answer, until the
+        /// click is over; returns the captions of the dialogs answered.
+        /// </summary>
+        public string[] Click(string button, params DialogResult[] answers)
+        {
+            var done = new ManualResetEvent(false);
+            Exception error = null;
+            uiForm.BeginInvoke(new Action(() =>
+            {
+                try { Get<Button>(button).PerformClick(); }
+                catch (Exception ex) { error = ex; }
+                finally { done.Set(); }
+            }));
+            var captions = new System.Collections.Generic.List<string>();
+            var deadline = DateTime.Now.AddSeconds(60);
+            while (!done.WaitOne(100))
+            {
+                Assert.True(DateTime.Now < deadline, "the click did not end: " + Log);
+                var dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != uiForm && f != Form && f.Visible && f.Modal));
+                if (dialog == null) continue;
+                Assert.True(captions.Count < answers.Length, "unexpected dialog \"" + Ui(() => dialog.Text) + "\": " + Log);
+                var answer = answers[captions.Count];
+                captions.Add(Ui(() => dialog.Text));
+                Ui(() => Answer(dialog, answer));
+            }
+            if (error != null) throw error;
+            return captions.ToArray();
+        }
+
+        /// <summary>Answers a dialog: a FrmCustomerInfo by its own buttons, others directly.</summary>
+        static void Answer(Form dialog, DialogResult answer)
+        {
+            var yes = dialog.GetType().GetField("btnyes", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (yes != null && answer == DialogResult.Yes)
+                ((Button)yes.GetValue(dialog)).PerformClick();
+            else
+                dialog.DialogResult = answer;
+        }
+
+        /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
+        public void WaitFor(Func<bool> condition, string what)
+        {
+            var deadline = DateTime.Now.AddSeconds(60);
+            while (!Ui(condition))
+            {
+                Assert.True(DateTime.Now < deadline, "timed out waiting for " + what + ": " + Log);
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose()
+        {
+            Ui(() => Form.Dispose());
+            esignApi.Close();
+            integratorHost.Abort();
+        }
+    }
+
+    [CollectionDefinition("Form", DisableParallelization = true)]
+    public class FormCollection { }
+}
