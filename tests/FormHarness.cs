@@ -87,21 +87,32 @@ namespace elbelia.tests
                 Assert.True(DateTime.Now < deadline, "the click did not end: " + Log);
                 var dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != uiForm && f != Form && f.Visible && f.Modal));
                 if (dialog == null) continue;
-                Assert.True(captions.Count < answers.Length, "unexpected dialog \"" + Ui(() => dialog.Text) + "\": " + Log);
+                Assert.True(captions.Count < answers.Length, "unexpected dialog \"" + Ui(() => dialog.Text) + "\" " + dialog.GetType() + " " + Ui(() => dialog.DialogResult) + ": " + Log);
                 var answer = answers[captions.Count];
                 captions.Add(Ui(() => dialog.Text));
-                Ui(() => Answer(dialog, answer));
+                // An answer given before the dialog's modal loop starts is lost, so it is given
+                // again until the dialog closes.
+                for (int i = 0; Ui(() => dialog.Visible); i++)
+                {
+                    Thread.Sleep(200);
+                    if (i % 10 == 0) Ui(() => Answer(dialog, answer));
+                }
             }
             if (error != null) throw error;
             return captions.ToArray();
         }
 
-        /// <summary>Answers a dialog: a FrmCustomerInfo by its own buttons, others directly.</summary>
+        /// <summary>Answers a dialog by pressing its button for that answer.</summary>
         static void Answer(Form dialog, DialogResult answer)
         {
-            var yes = dialog.GetType().GetField("btnyes", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (yes != null && answer == DialogResult.Yes)
-                ((Button)yes.GetValue(dialog)).PerformClick();
+            // Mono's message box answers through its own OkClick, YesClick, ... handlers.
+            var click = dialog.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .FirstOrDefault(m => string.Equals(m.Name, answer + "Click", StringComparison.OrdinalIgnoreCase));
+            var button = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer || (answer == DialogResult.Yes && b.Name == "btnyes"));
+            if (click != null)
+                click.Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+            else if (button != null)
+                button.PerformClick();
             else
                 dialog.DialogResult = answer;
         }
