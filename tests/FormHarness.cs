@@ -68,7 +68,7 @@ namespace elbelia.tests
 
         /// <summary>
         /// Presses the button and answers each dialog it opens with the next answer, until the
-        /// click is over; returns the captions of the dialogs answered.
+        /// click is over; returns the dialogs answered, each as "caption: message".
         /// </summary>
         public string[] Click(string button, params DialogResult[] answers)
         {
@@ -76,7 +76,13 @@ namespace elbelia.tests
             Exception error = null;
             uiForm.BeginInvoke(new Action(() =>
             {
-                try { Get<Button>(button).PerformClick(); }
+                try
+                {
+                    // A user first opens the button's tab; a hidden button does not click.
+                    var page = Get<Button>(button).Parent as TabPage;
+                    if (page != null) Get<TabControl>("tabcontrol").SelectedTab = page;
+                    Get<Button>(button).PerformClick();
+                }
                 catch (Exception ex) { error = ex; }
                 finally { done.Set(); }
             }));
@@ -89,7 +95,7 @@ namespace elbelia.tests
                 if (dialog == null) continue;
                 Assert.True(captions.Count < answers.Length, "unexpected dialog \"" + Ui(() => dialog.Text) + "\" " + dialog.GetType() + " " + Ui(() => dialog.DialogResult) + ": " + Log);
                 var answer = answers[captions.Count];
-                captions.Add(Ui(() => dialog.Text));
+                captions.Add(Ui(() => dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog)));
                 // An answer given before the dialog's modal loop starts is lost, so it is given
                 // again until the dialog closes.
                 for (int i = 0; Ui(() => dialog.Visible); i++)
@@ -130,6 +136,10 @@ namespace elbelia.tests
 
         public void Dispose()
         {
+            // Lets the contract and order loads the form started end before their service goes.
+            Thread.Sleep(1000);
+            foreach (var locker in new[] { "contractlocker", "orderlocker" })
+                lock (typeof(Form1).GetField(locker, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)) { }
             Ui(() => Form.Dispose());
             esignApi.Close();
             integratorHost.Abort();
