@@ -108,9 +108,19 @@ namespace elbelia.tests
             return captions.ToArray();
         }
 
+        /// <summary>Where a save dialog saves, as a user would type it.</summary>
+        public string SavePath;
+
         /// <summary>Answers a dialog by pressing its button for that answer.</summary>
-        static void Answer(Form dialog, DialogResult answer)
+        void Answer(Form dialog, DialogResult answer)
         {
+            var fileName = Descendants(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".zip"));
+            if (fileName != null && SavePath != null)
+            {
+                fileName.Text = SavePath;
+                ((Button)dialog.AcceptButton).PerformClick();
+                return;
+            }
             // Mono's message box answers through its own OkClick, YesClick, ... handlers.
             var click = dialog.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
                 .FirstOrDefault(m => string.Equals(m.Name, answer + "Click", StringComparison.OrdinalIgnoreCase));
@@ -121,6 +131,11 @@ namespace elbelia.tests
                 button.PerformClick();
             else
                 dialog.DialogResult = answer;
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
@@ -134,13 +149,24 @@ namespace elbelia.tests
             }
         }
 
-        public void Dispose()
+        /// <summary>Waits until the contract and order loads the form started in the background end.</summary>
+        public void Settle()
         {
-            // Lets the contract and order loads the form started end before their service goes.
             Thread.Sleep(1000);
             foreach (var locker in new[] { "contractlocker", "orderlocker" })
                 lock (typeof(Form1).GetField(locker, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)) { }
-            Ui(() => Form.Dispose());
+        }
+
+        public void Dispose()
+        {
+            Settle();
+            Ui(() =>
+            {
+                // A dialog left open by a failed test goes with its form.
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != uiForm && f != Form).ToArray())
+                    dialog.Close();
+                Form.Dispose();
+            });
             esignApi.Close();
             integratorHost.Abort();
         }

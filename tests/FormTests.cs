@@ -61,6 +61,8 @@ namespace elbelia.tests
         {
             Login();
             h.WaitFor(() => h.Get<TabPage>("tabpageprocesseinvoice").Enabled, "the tabs to unlock");
+            h.WaitFor(() => h.Get<DataGridView>("dgviewOrderProducts").Rows.Count == 3, "the orders");
+            h.Settle();
         }
 
         /// <summary>Picks the first item of the combo whose text starts with the given text.</summary>
@@ -148,6 +150,146 @@ namespace elbelia.tests
             h.Ui(() => h.Get<TextBox>("txtprocesseticketpin").Text = "");
             Assert.Contains("İmzalanamadı (PIN bilgisi verilmemiş)", Assert.Single(h.Click("btnconfirmprocesseticket", DialogResult.OK)));
             Assert.True(Pick("cmbprocessetickets", "1234567890"), "the account is still to be opened");
+        }
+    
+        [Fact]
+        public void TheELedgerOpensWithThePickedPdf()
+        {
+            LoggedIn();
+            Assert.True(Pick("cmbprocessarchives", "Deneme Yazılım A.Ş. (1234567890,urn:mail:defaultpk"));
+            h.Ui(() => h.Get<TextBox>("label6").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/IntegratorService/contracts/sozlesme1.pdf"));
+            Assert.Contains("Edefter Açılış talebine onay verdiğiniz için teşekkür ederiz", Assert.Single(h.Click("btnconfirmprocessarchive", DialogResult.OK)));
+        }
+
+        [Fact]
+        public void TheGibRegistryLookupListsTheRowsAndRefusesAnEmptyTaxNumber()
+        {
+            LoggedIn();
+            Assert.Contains("VKN/TCKN girilmeli", Assert.Single(h.Click("btnaliasgetir", DialogResult.OK)));
+            h.Ui(() => h.Get<TextBox>("txtvkn").Text = "1234567890");
+            h.Click("btnaliasgetir", DialogResult.OK);
+            Assert.Contains("unvan=DENEME YAZILIM A.Ş.", h.Log);
+            Assert.Contains("etiket=urn:mail:merkezpk@deneme.example (PK)", h.Log);
+        }
+
+        [Fact]
+        public void AnOrderGetsTheActivationDatePickedInTheCalendar()
+        {
+            LoggedIn();
+            var date = DateTime.Today.AddDays(40);
+            h.Ui(() =>
+            {
+                var grid = h.Get<DataGridView>("dgviewOrderProducts");
+                h.Get<TabControl>("tabcontrol").SelectedTab = h.Get<TabPage>("taborders");
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["seq"].Value == 2).Index;
+                Raise(grid, "OnCellContentDoubleClick", new DataGridViewCellEventArgs(grid.Columns["activation_datetime"].Index, row));
+                h.Form.MonthCalendar.SetDate(date);
+                Raise(grid, "OnClick", EventArgs.Empty);
+            });
+            h.Click("btnupdateorder", DialogResult.OK);
+            var orders = Newtonsoft.Json.Linq.JArray.Parse(h.Get<elbelia.form.ui32.ERPFaturaService.ERPFaturaInterfaceClient>("wsclient").getOrders("1234567890"));
+            Assert.Equal(date, (DateTime)orders.First(o => (int)o["seq"] == 2)["activation_datetime"]);
+        }
+
+        static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void TheExitTabLogsOut()
+        {
+            LoggedIn();
+            h.Ui(() =>
+            {
+                var tabs = h.Get<TabControl>("tabcontrol");
+                var rect = tabs.GetTabRect(tabs.TabPages.IndexOf(h.Get<TabPage>("tabpageexit")));
+                Raise(tabs, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0));
+            });
+            Assert.Equal("Çıkış yapıldı", h.Ui(() => h.Get<Label>("lbllogin").Text));
+            Assert.Null(h.Get<object>("wsclient"));
+            Assert.False(h.Ui(() => h.Get<TabPage>("tabpageprocesseinvoice").Enabled));
+        }
+
+        /// <summary>Selects the contracts' customer, as the combo on the contracts tab does.</summary>
+        void Customer(string name)
+        {
+            Assert.True(Pick("cmbprocesscontracts", name));
+        }
+
+        [Fact]
+        public void APendingContractSelectsTheContractsTabWhileASignedOneDoesNot()
+        {
+            LoggedIn();
+            Assert.Equal("İmzalandı", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+            Assert.Same(h.Get<TabPage>("tabpagegiris"), h.Ui(() => h.Get<TabControl>("tabcontrol").SelectedTab));
+            Customer("Örnek");
+            h.WaitFor(() => h.Get<TabControl>("tabcontrol").SelectedTab == h.Get<TabPage>("tabcontracts"), "the contracts tab");
+            Assert.Equal("İmza bekliyor", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+            Assert.True(h.Ui(() => h.Get<Button>("btnsign").Enabled));
+            Assert.False(h.Ui(() => h.Get<TabPage>("tabpageprocesseinvoice").Enabled));
+        }
+
+        [Fact]
+        public void PendingContractsAreSignedWithTheChosenCertificate()
+        {
+            LoggedIn();
+            Customer("Örnek");
+            Assert.True(Pick("cmbcontractcertificates", "9876543210-"));
+            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "654321");
+            Assert.Contains("İmzalama tamamlandı.", Assert.Single(h.Click("btnsign", DialogResult.OK)));
+            Assert.Equal("İmzalandı", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+        }
+
+        [Fact]
+        public void AWrongPinOrNoCertificateSignsNoContract()
+        {
+            LoggedIn();
+            Customer("Örnek");
+            Assert.True(Pick("cmbcontractcertificates", "9876543210-"));
+            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "000000");
+            Assert.Contains("e-Sözleşme İmzalanamadı ( imzalı belge alınamadı )", Assert.Single(h.Click("btnsign", DialogResult.OK)));
+            Assert.Contains("PIN hatalı", h.Log);
+            // A bound combo takes -1 only at the second try.
+            h.Ui(() => h.Get<ComboBox>("cmbcontractcertificates").SelectedIndex = h.Get<ComboBox>("cmbcontractcertificates").SelectedIndex = -1);
+            Assert.Contains("Sertifika seçilmeli", Assert.Single(h.Click("btnsign", DialogResult.OK)));
+            Assert.Equal("İmza bekliyor", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+        }
+
+        [Fact]
+        public void AnotherCustomersCertificateOffersToSwitch()
+        {
+            LoggedIn();
+            Customer("Örnek");
+            Assert.True(Pick("cmbcontractcertificates", "1234567890-"));
+            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "123456");
+            var dialogs = h.Click("btnsign", DialogResult.No, DialogResult.OK);
+            Assert.Contains("\"1234567890\" vergi numaralı", dialogs[0]);
+            Assert.Contains("doğru malimühür veya e-imzayı takınız", dialogs[1]);
+        }
+
+        [Fact]
+        public void ACertificateOfNoCustomerChangesTheCustomersTaxNumber()
+        {
+            LoggedIn();
+            Customer("Örnek");
+            Assert.True(Pick("cmbcontractcertificates", "5555555555-"));
+            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "111111");
+            var dialogs = h.Click("btnsign", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
+            Assert.Contains("\"5555555555\" vergi numarası size mi ait?", dialogs[0]);
+            Assert.Contains("İmzalama tamamlandı.", dialogs.Last());
+            Assert.Contains("Yeni Firma A.Ş. (5555555555)", h.Ui(() => h.Get<ComboBox>("cmbprocesscontracts").Text));
+        }
+
+        [Fact]
+        public void ContractsAreDownloadedAsAZip()
+        {
+            LoggedIn();
+            h.SavePath = Path.Combine(Path.GetTempPath(), "sozlesmeler_" + Guid.NewGuid() + ".zip");
+            h.Click("btndownload", DialogResult.OK, DialogResult.OK);
+            var entries = elbelia.common.Zipping.zip2XmlNew(File.ReadAllBytes(h.SavePath));
+            Assert.Equal("sozlesme1.pdf", Assert.Single(entries).Key);
+            Assert.StartsWith("%PDF-", Assert.Single(entries).Value);
         }
     }
 }

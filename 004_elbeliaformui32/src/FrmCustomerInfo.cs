@@ -28,6 +28,7 @@ namespace elbelia.form.ui32
             txtdetail.ReadOnly = true;
             txtdetail.ScrollBars = ScrollBars.Vertical;
             txtdetail.SetBounds(12, 12, 496, 250);
+            btnyes.Name = "btnyes";
             btnyes.Text = "Evet, değiştir";
             btnyes.SetBounds(288, 276, 110, 30);
             btnyes.Click += btnyes_Click;
