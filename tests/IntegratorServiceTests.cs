@@ -3,6 +3,7 @@
 // activation date rule. Each test hosts its own stand-in on a free port of 127.0.0.1 and talks
 // to it through the program's own contract over net.tcp.
 extern alias integrator;
+extern alias esign;
 
 using System;
 using System.Configuration;
@@ -127,6 +128,22 @@ namespace elbelia.tests
 
             var unknown = client.setOrderActivationDate("1234567890", 9999, 2, future);
             Assert.Equal(ES.EnumResultCodes.basarisiz, unknown.resultcode);
+            ((ICommunicationObject)client).Abort();
+        }
+
+        [Fact]
+        public void IntegratorService_refuses_a_contract_signed_by_another_certificate()
+        {
+            var client = SignedIn();
+            var pdf = File.ReadAllBytes(RepoFile("stubs/IntegratorService/contracts/sozlesme2.pdf"));
+            var pfxDir = Path.GetDirectoryName(RepoFile("stubs/pfx/123456_deneme.pfx"));
+            string Serial(string pfx) => new Org.BouncyCastle.Math.BigInteger(new System.Security.Cryptography.X509Certificates.X509Certificate2(Path.Combine(pfxDir, pfx), pfx.Substring(0, 6)).SerialNumber, 16).ToString();
+            // Örnek's pending contract, signed with Deneme's key but sent as signed by Örnek's certificate.
+            var signed = esign::ESignApiStandIn.ESignApiHost.Sign(new esign::elbelia.form.ui32.ESign.ReqSign { cert_serial = Serial("123456_deneme.pfx"), pin = "123456", Content = pdf }, pfxDir);
+            Assert.True(signed.is_success, signed.message);
+            var result = client.putIntegratorSignedContractPdf("9876543210", 2, Serial("654321_ornek.pfx"), signed.data);
+            Assert.Equal(ES.EnumResultCodes.basarisiz, result.resultcode);
+            Assert.Equal(10, (int)JArray.Parse(client.getContractList("9876543210")).Single()["status"]);
             ((ICommunicationObject)client).Abort();
         }
 
