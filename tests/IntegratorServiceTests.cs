@@ -192,28 +192,7 @@ namespace elbelia.tests
 
             public CounterSigner()
             {
-                string dir = Path.Combine(Path.GetTempPath(), "integrator-signing-" + Guid.NewGuid());
-                Directory.CreateDirectory(dir);
-                string[,] settings =
-                {
-                    { "licenseFilePath", "lisans.xml" }, { "errorLogFilePath", "log/error.log" },
-                    { "warningLogFilePath", "log/warning.log" }, { "stdLogFilePath", "log/std.log" },
-                    { "smartCardConfigFilePath", "smartcard-config.xml" }, { "xmlSignConfFilePath", "xmlsignature-config.xml" },
-                    { "dsSignatureParentNodeName", "ext:ExtensionContent" }, { "signPfxFilesDir", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pfx") },
-                    { "cryptPfxFilesDir", "pfx" }, { "resourcemanagers", "PfxFile" },
-                    { "certValidationFile", "certval-policy.xml" }, { "certValidationFileMM", "certval-policy-mm.xml" },
-                    { "policyFilePath", "policy.xml" }, { "contextPath", "." },
-                };
-                var xml = new StringBuilder("<configuration><appSettings>");
-                for (int i = 0; i < settings.GetLength(0); i++)
-                    xml.AppendFormat("<add key=\"{0}\" value=\"{1}\" />", settings[i, 0], settings[i, 1]);
-                File.WriteAllText(Path.Combine(dir, "app.config"), xml.Append("</appSettings></configuration>").ToString());
-                var config = ConfigurationManager.OpenMappedExeConfiguration(
-                    new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(dir, "app.config") }, ConfigurationUserLevel.None);
-
-                presenter = new ralvoNor.HMECertificatePresenter(config);
-                var loaded = presenter.addNewCertificateResourceManager(new HMPfxManager());
-                Assert.True(loaded.success, string.Join("\n", loaded.getErrors));
+                presenter = SigningTests.LoadPresenter();
                 hashKey = presenter.CertiticateInfos.Single(c => c.VknTckn == "1234567890").HashStructreKeyValue;
                 presenter.setPinInfo(hashKey, "123456");
             }

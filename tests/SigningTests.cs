@@ -78,7 +78,7 @@ namespace elbelia.tests
         /// Opens a config with the signing settings the way Form1 does, and loads the PFX
         /// certificates into a presenter as loadCertificateInfos does.
         /// </summary>
-        private static HMECertificatePresenter LoadPresenter()
+        internal static HMECertificatePresenter LoadPresenter()
         {
             string dir = Path.Combine(Path.GetTempPath(), "signing-" + Guid.NewGuid());
             Directory.CreateDirectory(dir);
