@@ -217,15 +217,30 @@ namespace elbelia.tests
             Assert.True(Pick("cmbprocesscontracts", name));
         }
 
+        string ContractStatus()
+        {
+            return h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value);
+        }
+
+        /// <summary>Logs in, chooses Örnek's pending contract, the certificate and the PIN, then signs.</summary>
+        string[] SignOrneksContract(string certificate, string pin, params DialogResult[] answers)
+        {
+            LoggedIn();
+            Customer("Örnek");
+            Assert.True(Pick("cmbcontractcertificates", certificate));
+            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = pin);
+            return h.Click("btnsign", answers);
+        }
+
         [Fact]
         public void APendingContractSelectsTheContractsTabWhileASignedOneDoesNot()
         {
             LoggedIn();
-            Assert.Equal("İmzalandı", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+            Assert.Equal("İmzalandı", ContractStatus());
             Assert.Same(h.Get<TabPage>("tabpagegiris"), h.Ui(() => h.Get<TabControl>("tabcontrol").SelectedTab));
             Customer("Örnek");
             h.WaitFor(() => h.Get<TabControl>("tabcontrol").SelectedTab == h.Get<TabPage>("tabcontracts"), "the contracts tab");
-            Assert.Equal("İmza bekliyor", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+            Assert.Equal("İmza bekliyor", ContractStatus());
             Assert.True(h.Ui(() => h.Get<Button>("btnsign").Enabled));
             Assert.False(h.Ui(() => h.Get<TabPage>("tabpageprocesseinvoice").Enabled));
         }
@@ -233,37 +248,25 @@ namespace elbelia.tests
         [Fact]
         public void PendingContractsAreSignedWithTheChosenCertificate()
         {
-            LoggedIn();
-            Customer("Örnek");
-            Assert.True(Pick("cmbcontractcertificates", "9876543210-"));
-            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "654321");
-            Assert.Contains("İmzalama tamamlandı.", Assert.Single(h.Click("btnsign", DialogResult.OK)));
-            Assert.Equal("İmzalandı", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+            Assert.Contains("İmzalama tamamlandı.", Assert.Single(SignOrneksContract("9876543210-", "654321", DialogResult.OK)));
+            Assert.Equal("İmzalandı", ContractStatus());
         }
 
         [Fact]
         public void AWrongPinOrNoCertificateSignsNoContract()
         {
-            LoggedIn();
-            Customer("Örnek");
-            Assert.True(Pick("cmbcontractcertificates", "9876543210-"));
-            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "000000");
-            Assert.Contains("e-Sözleşme İmzalanamadı ( imzalı belge alınamadı )", Assert.Single(h.Click("btnsign", DialogResult.OK)));
+            Assert.Contains("e-Sözleşme İmzalanamadı ( imzalı belge alınamadı )", Assert.Single(SignOrneksContract("9876543210-", "000000", DialogResult.OK)));
             Assert.Contains("PIN hatalı", h.Log);
             // A bound combo takes -1 only at the second try.
             h.Ui(() => h.Get<ComboBox>("cmbcontractcertificates").SelectedIndex = h.Get<ComboBox>("cmbcontractcertificates").SelectedIndex = -1);
             Assert.Contains("Sertifika seçilmeli", Assert.Single(h.Click("btnsign", DialogResult.OK)));
-            Assert.Equal("İmza bekliyor", h.Ui(() => (string)h.Get<DataGridView>("dgviewContracts").Rows[0].Cells["statusdesc"].Value));
+            Assert.Equal("İmza bekliyor", ContractStatus());
         }
 
         [Fact]
         public void AnotherCustomersCertificateOffersToSwitch()
         {
-            LoggedIn();
-            Customer("Örnek");
-            Assert.True(Pick("cmbcontractcertificates", "1234567890-"));
-            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "123456");
-            var dialogs = h.Click("btnsign", DialogResult.No, DialogResult.OK);
+            var dialogs = SignOrneksContract("1234567890-", "123456", DialogResult.No, DialogResult.OK);
             Assert.Contains("\"1234567890\" vergi numaralı", dialogs[0]);
             Assert.Contains("doğru malimühür veya e-imzayı takınız", dialogs[1]);
         }
@@ -271,11 +274,7 @@ namespace elbelia.tests
         [Fact]
         public void ACertificateOfNoCustomerChangesTheCustomersTaxNumber()
         {
-            LoggedIn();
-            Customer("Örnek");
-            Assert.True(Pick("cmbcontractcertificates", "5555555555-"));
-            h.Ui(() => h.Get<TextBox>("txtcontractpin").Text = "111111");
-            var dialogs = h.Click("btnsign", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
+            var dialogs = SignOrneksContract("5555555555-", "111111", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
             Assert.Contains("\"5555555555\" vergi numarası size mi ait?", dialogs[0]);
             Assert.Contains("İmzalama tamamlandı.", dialogs.Last());
             Assert.Contains("Yeni Firma A.Ş. (5555555555)", h.Ui(() => h.Get<ComboBox>("cmbprocesscontracts").Text));

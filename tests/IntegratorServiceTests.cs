@@ -6,7 +6,6 @@ extern alias integrator;
 extern alias esign;
 
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
