@@ -14,7 +14,6 @@ namespace elbelia.tests
         {
             Assert.Equal("earşiv fatura", GibAccountRequestType.EArchive.ToDescription());
             Assert.Equal(GibAccountRequestType.EArchive, "earşiv fatura".FromEnumDescription<GibAccountRequestType>());
-            Assert.Equal(GibAccountRequestType.EArchive, GibAccountRequestType.EArchive.FromEnumDescription());
         }
 
         [Fact]

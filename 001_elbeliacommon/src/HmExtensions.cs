@@ -46,11 +46,6 @@ namespace elbelia.common
             return (T)Enum.Parse(typeof(T), description, true);
         }
 
-        public static T FromEnumDescription<T>(this T value) where T : struct, Enum
-        {
-            return value.ToDescription().FromEnumDescription<T>();
-        }
-
         public static int GetIntValue(this Enum value)
         {
             return Convert.ToInt32(value, CultureInfo.InvariantCulture);

@@ -102,7 +102,7 @@ namespace elbelia.common
 
             return datetime.Value.ToString(dateformat, CultureInfo.InvariantCulture);
         }
-        public static int IsItNumber(string str, System.Globalization.CultureInfo culture = null)
+        public static int IsItNumber(this string str, System.Globalization.CultureInfo culture = null)
         {
             if (string.IsNullOrEmpty(str))
                 return 0;
@@ -216,7 +216,7 @@ namespace elbelia.common
         #region logging
         private static string logcontentpattern = @"{0}|{1}";
         public static string logPattern => logcontentpattern;
-        public static string logError(Logger logger, string message, int userid = 0)
+        public static string logError(this Logger logger, string message, int userid = 0)
         {
             logger.Error(logPattern, logger.Name, message);
             return message;

@@ -13,6 +13,14 @@ namespace elbelia.common.Enums
         [EnumDescription("Zorunlu alanlar boş geçilemez")]
         EmptyData = 2,
         [EnumDescription("Veritabanı hatası veya erişimi yok")]
-        DbError = 3
+        DbError = 3,
+        [EnumDescription("Başarılı")]
+        OK = Success,
+        [EnumDescription("Verilen bilgiler hatalı")]
+        NotMatching = InvalidData,
+        [EnumDescription("Zorunlu alanlar boş geçilemez")]
+        Missing = EmptyData,
+        [EnumDescription("Veritabanı hatası veya erişimi yok")]
+        Error = DbError
     }
 }

@@ -31,5 +31,22 @@ namespace elbelia.common.Enums
         /// acceptance.
         /// </summary>
         [EnumDescription("İade edildi")] CustomerReturnedBack = 17,
+        [EnumDescription("Red edildi")] Rejected = CustomerRejected,
+        /// <summary>
+        /// The data layer's send and answer steps follow from 18 on.
+        /// </summary>
+        [EnumDescription("Onay bekliyor")] WaitingToConfirm = 18,
+        [EnumDescription("Gönderilmeyi bekliyor")] WaitingToSend = 19,
+        [EnumDescription("Gönderildi")] Send = 20,
+        [EnumDescription("Gönderim kuyruğunda")] SendingQue = 21,
+        [EnumDescription("Gönderime uygun")] WaitingSendSuitable = 22,
+        [EnumDescription("Onay bekliyor..")] WaitingApprove = 23,
+        [EnumDescription("Onaya uygun, gönderildi")] WaitingApproveSuitableSended = 24,
+        [EnumDescription("Alıcıya uygun, bekliyor")] WaitingReceiveMoreSuitable = 25,
+        [EnumDescription("Alıcıya uygun, gönderildi")] WaitingReceiveMoreSuitableSended = 26,
+        [EnumDescription("Yanıt başarılı")] ResponseSuccesfull = 27,
+        [EnumDescription("Yanıt başarısız")] ResponseUnSuccesfull = 28,
+        [EnumDescription("Yanıt hatalı")] ResponseError = 29,
+        [EnumDescription("Bilinmiyor veya yok")] UnknownOrNetyok = 30,
     }
 }

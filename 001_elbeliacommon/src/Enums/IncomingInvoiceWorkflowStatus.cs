@@ -8,5 +8,8 @@ namespace elbelia.common.Enums
         [EnumDescription("İşleme Alınacak..")] IslemeAlinacak = 10,
         [EnumDescription("Muhasebeleşecek..")] Muhasebelesecek = 20,
         [EnumDescription("Tamamlandı")] Tamamlandi = 30,
+        [EnumDescription("İşleme Alınacak..")] New = IslemeAlinacak,
+        [EnumDescription("Muhasebeleşecek..")] Responsed = Muhasebelesecek,
+        [EnumDescription("Tamamlandı")] Accounted = Tamamlandi,
     }
 }

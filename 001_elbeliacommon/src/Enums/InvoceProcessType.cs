@@ -6,6 +6,8 @@ namespace elbelia.common.Enums
     public enum InvoceProcessType
     {
         [EnumDescription("Giden")] Outgoing = 1,
-        [EnumDescription("Gelen")] Incoming = 2
+        [EnumDescription("Gelen")] Incoming = 2,
+        [EnumDescription("Giden")] OUT = Outgoing,
+        [EnumDescription("Gelen")] IN = Incoming
     }
 }

@@ -8,5 +8,8 @@ namespace elbelia.common.Enums
         [EnumDescription("Kabul")] Kabul = 1,
         [EnumDescription("Red")] Red = 2,
         [EnumDescription("İade")] Iade = 3,
+        [EnumDescription("Kabul")] Accept = Kabul,
+        [EnumDescription("Red")] Reject = Red,
+        [EnumDescription("İade")] WantForReturn = Iade,
     }
 }

@@ -17,5 +17,13 @@ namespace elbelia.common.Enums
         EmptyUserOrNamePass = 4,
         [EnumDescription("Veritabanı hatası veya erişimi yok")]
         DbError = 5,
+        [EnumDescription("Başarılı")]
+        OK = Success,
+        [EnumDescription("Kullanıcı veya şifre hatalı")]
+        Failed = InvalidLogin,
+        [EnumDescription("Kullanıcı ve şifre boş olamaz")]
+        Missing = EmptyUserOrNamePass,
+        [EnumDescription("Veritabanı hatası veya erişimi yok")]
+        Error = DbError,
     }
 }

@@ -8,6 +8,10 @@ namespace elbelia.common.Enums
         [EnumDescription("Hata oluştu")]
         Fail = 0,
         [EnumDescription("İşlem(ler) tamamlandı")]
-        Completed = 1
+        Completed = 1,
+        [EnumDescription("Hata oluştu")]
+        DataError = Fail,
+        [EnumDescription("İşlem(ler) tamamlandı")]
+        Confirmed = Completed
     }
 }

@@ -8,5 +8,8 @@ namespace elbelia.data.entity.Company
         //User
         public string UserLoginName { get; set; }
         public string UserPassword { get; set; }
+        public string ContactName { get; set; }
+        public string ContactEmail { get; set; }
+        public string ContactPhone { get; set; }
     }
 }

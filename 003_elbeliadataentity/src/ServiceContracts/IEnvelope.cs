@@ -1,4 +1,3 @@
-using elbelia.data.entity.Message;
 using System.ServiceModel;
 
 namespace elbelia.data.entity.ServiceContracts

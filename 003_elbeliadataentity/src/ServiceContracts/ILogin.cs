@@ -1,4 +1,3 @@
-using elbelia.data.entity.Log;
 using elbelia.data.entity.User;
 using System.ServiceModel;
 

@@ -1,5 +1,3 @@
-using elbelia.data.entity.Log;
-using elbelia.data.entity.Message;
 using elbelia.data.entity.Sales;
 using System.ServiceModel;
 

@@ -1,4 +1,3 @@
-using elbelia.data.entity.Message;
 using elbelia.data.entity.Signature;
 using System.ServiceModel;
 

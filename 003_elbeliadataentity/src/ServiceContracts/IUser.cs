@@ -1,5 +1,3 @@
-using elbelia.data.entity.ServiceRequests;
-using elbelia.data.entity.ServiceResponses;
 using System.ServiceModel;
 
 namespace elbelia.data.entity.ServiceContracts

@@ -2,7 +2,6 @@ using System.Linq;
 using elbelia.common;
 using elbelia.data.Context;
 using elbelia.data.entity.Company;
-using elbelia.data.entity.ERPInvoices;
 using NLog;
 
 namespace elbelia.data.Repository.Company

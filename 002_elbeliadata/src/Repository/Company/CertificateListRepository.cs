@@ -3,7 +3,7 @@ using elbelia.data.entity.Company;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.Company
 {

@@ -5,7 +5,7 @@ using elbelia.common.Enums;
 using elbelia.data.Context;
 using elbelia.data.entity;
 using elbelia.data.entity.Company;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.Company
 {

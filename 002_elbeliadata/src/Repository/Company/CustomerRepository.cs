@@ -52,7 +52,7 @@ namespace elbelia.data.Repository.Company
                     {
                         dataClass = new company
                         {
-                            gibaccounttype = ((GIBAccountType)newEntityClass.GIBAcccountType).FromEnumDescription().GetIntValue(),
+                            gibaccounttype = newEntityClass.GIBAcccountType.FromEnumDescription<GIBAccountType>().GetIntValue(),
                             name = newEntityClass.CompanyName,
                             vergi_dairesi = newEntityClass.TaxOffice,
                             vergi_no = newEntityClass.TaxNumber,
@@ -193,7 +193,7 @@ namespace elbelia.data.Repository.Company
                     {
                         var updateDataClass = dataClass;
 
-                        updateDataClass.gibaccounttype= ((GIBAccountType)updatedEntityClass.GIBAcccountType).FromEnumDescription().GetIntValue();
+                        updateDataClass.gibaccounttype= updatedEntityClass.GIBAcccountType.FromEnumDescription<GIBAccountType>().GetIntValue();
                         updateDataClass.name = updatedEntityClass.CompanyName;
                         updateDataClass.vergi_dairesi = updatedEntityClass.TaxOffice;
                         updateDataClass.vergi_no = updatedEntityClass.TaxNumber;
@@ -343,7 +343,7 @@ namespace elbelia.data.Repository.Company
 
                 ESignatureTypeId = dataClass.esigntype,
                 XmlProcessAccount = dataClass.xmlprocessaccount,
-                XmlCancelAccount = dataClass.xmlprocessaccount,
+                XmlCancelAccount = dataClass.xmlcancelaccount,
 
                 CompanyXslt = dataClass.companyxslt,
                 DefaultCertificate = dataClass.certkey,

@@ -3,7 +3,7 @@ using System.Linq;
 using elbelia.common;
 using elbelia.data.Context;
 using elbelia.data.entity.Company;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.Company
 {

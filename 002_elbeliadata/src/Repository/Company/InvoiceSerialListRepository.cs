@@ -5,7 +5,7 @@ using NLog;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 
 namespace elbelia.data.Repository.Company

@@ -26,7 +26,7 @@ namespace elbelia.data.Repository.Company
             return DataToEntity(invoice_serial); ;
         }
 
-        public Enums.DataOperation Add(InvoiceSerialEntity newEntityClass)
+        public elbelia.common.Enums.DataOperation Add(InvoiceSerialEntity newEntityClass)
         {
             DateTime utcDateTime = DateTime.Now;
             invoice_serial invoice_serial = EFaturaContext.invoice_serial.Where(t => t.seri == newEntityClass.InvoiceSerialCode && t.company_id == newEntityClass.CompanyId).FirstOrDefault();
@@ -40,7 +40,7 @@ namespace elbelia.data.Repository.Company
                         effe_invoices lastInvoice = EFaturaContext.effe_invoices.Where(t => t.company_id == newEntityClass.CompanyId && t.cust_supp == 1 && t.faturano == faturano).FirstOrDefault();
                         if (lastInvoice == null)
                         {
-                            return Enums.DataOperation.Exception;
+                            return elbelia.common.Enums.DataOperation.Exception;
                         }
                         newEntityClass.LastInvoiceDateUsed = lastInvoice.tarih;
                     }
@@ -59,32 +59,32 @@ namespace elbelia.data.Repository.Company
                                          };
                     EFaturaContext.invoice_serial.Add(invoice_serial);
                     EFaturaContext.SaveChanges();
-                    return Enums.DataOperation.Insert;
+                    return elbelia.common.Enums.DataOperation.Insert;
                 }
                 catch (Exception ex)
                 {
                     Tools.logError(logger, ex, UserId);
-                    return Enums.DataOperation.Exception;
+                    return elbelia.common.Enums.DataOperation.Exception;
                 }
             }
 
-            return Enums.DataOperation.CheckFailedDuplicateRecord;
+            return elbelia.common.Enums.DataOperation.CheckFailedDuplicateRecord;
         }
 
-        public Enums.DataOperation Update(InvoiceSerialEntity updatedEntityClass)
+        public elbelia.common.Enums.DataOperation Update(InvoiceSerialEntity updatedEntityClass)
         {
             DateTime utcDateTime = DateTime.Now;
             invoice_serial invoice_serial = EFaturaContext.invoice_serial.SingleOrDefault(t => t.dbid == updatedEntityClass.Id);
             if (invoice_serial == null)
             {
-                return Enums.DataOperation.CheckFailedRecordNotFound;
+                return elbelia.common.Enums.DataOperation.CheckFailedRecordNotFound;
             }
             int dubilcateInvoiceSerialId = EFaturaContext.invoice_serial.Where(t => t.seri == updatedEntityClass.InvoiceSerialCode && t.company_id == updatedEntityClass.CompanyId)
                                                                                   .Select(t => t.dbid)
                                                                                   .FirstOrDefault();
             if (dubilcateInvoiceSerialId > 0 && dubilcateInvoiceSerialId != updatedEntityClass.Id)
             {
-                return Enums.DataOperation.CheckFailedDuplicateRecord;
+                return elbelia.common.Enums.DataOperation.CheckFailedDuplicateRecord;
             }
             if (updatedEntityClass.LastSerialUsed > 0)
             {
@@ -92,7 +92,7 @@ namespace elbelia.data.Repository.Company
                 effe_invoices lastInvoice = EFaturaContext.effe_invoices.Where(t => t.company_id == updatedEntityClass.CompanyId && t.cust_supp == 1 && t.faturano == faturano).FirstOrDefault();
                 if (lastInvoice == null)
                 {
-                    return Enums.DataOperation.Exception;
+                    return elbelia.common.Enums.DataOperation.Exception;
                 }
                 updatedEntityClass.LastInvoiceDateUsed = lastInvoice.tarih;
             }
@@ -105,38 +105,38 @@ namespace elbelia.data.Repository.Company
             invoice_serial.update_datetime = utcDateTime;
             invoice_serial.update_user = UserId;
             EFaturaContext.SaveChanges();
-            return Enums.DataOperation.Update;
+            return elbelia.common.Enums.DataOperation.Update;
         }
 
-        public Enums.DataOperation Delete(int invoiceSerialId)
+        public elbelia.common.Enums.DataOperation Delete(int invoiceSerialId)
         {
             DateTime utcDateTime = DateTime.Now;
             invoice_serial invoice_serial = EFaturaContext.invoice_serial.SingleOrDefault(t => t.dbid == invoiceSerialId);
             if (invoice_serial == null)
             {
-                return Enums.DataOperation.CheckFailedRecordNotFound;
+                return elbelia.common.Enums.DataOperation.CheckFailedRecordNotFound;
             }
 
             invoice_serial.active_flag = 0; // Aktif değil olarak işaretliyoruz.
             invoice_serial.update_datetime = utcDateTime;
             invoice_serial.update_user = UserId;
             EFaturaContext.SaveChanges();
-            return Enums.DataOperation.Delete;
+            return elbelia.common.Enums.DataOperation.Delete;
         }
-        public Enums.DataOperation Undelete(int invoiceSerialId)
+        public elbelia.common.Enums.DataOperation Undelete(int invoiceSerialId)
         {
             DateTime utcDateTime = DateTime.Now;
             invoice_serial invoice_serial = EFaturaContext.invoice_serial.SingleOrDefault(t => t.dbid == invoiceSerialId);
             if (invoice_serial == null)
             {
-                return Enums.DataOperation.CheckFailedRecordNotFound;
+                return elbelia.common.Enums.DataOperation.CheckFailedRecordNotFound;
             }
 
             invoice_serial.active_flag = 1; // yeniden Aktif olarak işaretliyoruz.
             invoice_serial.update_datetime = utcDateTime;
             invoice_serial.update_user = UserId;
             EFaturaContext.SaveChanges();
-            return Enums.DataOperation.Undelete;
+            return elbelia.common.Enums.DataOperation.Undelete;
         }
         #endregion
 

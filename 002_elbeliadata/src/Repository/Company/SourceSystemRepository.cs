@@ -4,7 +4,7 @@ using elbelia.data.entity.Company;
 using NLog;
 using System;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Transactions;
 
 namespace elbelia.data.Repository.Company
@@ -26,10 +26,10 @@ namespace elbelia.data.Repository.Company
             return sys == null ? null : DataToEntity(sys);
         }
 
-        public Enums.DataOperation Add(SourceSystemEntity newEntityClass)
+        public elbelia.common.Enums.DataOperation Add(SourceSystemEntity newEntityClass)
         {
             DateTime now = DateTime.Now;
-            Enums.DataOperation ret = Enums.DataOperation.TrxtErrorUnknown;
+            elbelia.common.Enums.DataOperation ret = elbelia.common.Enums.DataOperation.TrxtErrorUnknown;
 
             var sys = EFaturaContext.erp_system.Where(t => t.code == newEntityClass.SourceSystemCode || t.erp_name_version == newEntityClass.SourceSystemName).FirstOrDefault();
 
@@ -55,29 +55,29 @@ namespace elbelia.data.Repository.Company
                     EFaturaContext.erp_system.Add(c);                    
                     EFaturaContext.SaveChanges();
 
-                    ret = Enums.DataOperation.TrxSuccessfullyOccured;
+                    ret = elbelia.common.Enums.DataOperation.TrxSuccessfullyOccured;
                 }
                 catch (Exception ex)
                 {
                     Tools.logError(logger, ex, UserId);
-                    ret = Enums.DataOperation.TrxtErrorUnknown;
+                    ret = elbelia.common.Enums.DataOperation.TrxtErrorUnknown;
                 }
             }
             else
             {
-                ret = Enums.DataOperation.EntityAlreadyExists;
+                ret = elbelia.common.Enums.DataOperation.EntityAlreadyExists;
             }
             return ret;
         }
 
-        public Enums.DataOperation Update(SourceSystemEntity updatedEntityClass)
+        public elbelia.common.Enums.DataOperation Update(SourceSystemEntity updatedEntityClass)
         {
             DateTime now = DateTime.Now;
 
             var sys = EFaturaContext.erp_system.Where(t => t.erp_id == updatedEntityClass.Id).FirstOrDefault();
 
             if (sys == null)
-                return Enums.DataOperation.TrxtErrorAnEntityDoesNotExists;
+                return elbelia.common.Enums.DataOperation.TrxtErrorAnEntityDoesNotExists;
             else
             {
                 int SourceSystemIdExist = EFaturaContext.erp_system.Where(t => t.erp_name_version == updatedEntityClass.SourceSystemName)
@@ -87,7 +87,7 @@ namespace elbelia.data.Repository.Company
                 {
                     if (SourceSystemIdExist != updatedEntityClass.Id)
                     {
-                        return Enums.DataOperation.EntityAlreadyExists;
+                        return elbelia.common.Enums.DataOperation.EntityAlreadyExists;
                     }
                 }
                 sys.erp_name_version = updatedEntityClass.SourceSystemName;
@@ -98,19 +98,19 @@ namespace elbelia.data.Repository.Company
 
                 EFaturaContext.SaveChanges();
 
-                return Enums.DataOperation.TrxSuccessfullyUpdated;
+                return elbelia.common.Enums.DataOperation.TrxSuccessfullyUpdated;
             }            
         }
 
 
-        public Enums.DataOperation Delete(int sourceSystemId)
+        public elbelia.common.Enums.DataOperation Delete(int sourceSystemId)
         {
             DateTime now = DateTime.Now;
 
             var sys = EFaturaContext.erp_system.Where(t => t.erp_id == sourceSystemId).FirstOrDefault();
 
             if (sys == null)
-                return Enums.DataOperation.TrxtErrorAnEntityDoesNotExists;
+                return elbelia.common.Enums.DataOperation.TrxtErrorAnEntityDoesNotExists;
             else
             {
                 sys.active_flag = 0;                
@@ -120,18 +120,18 @@ namespace elbelia.data.Repository.Company
 
                 EFaturaContext.SaveChanges();
 
-                return Enums.DataOperation.TrxSuccessfullyDeleted;
+                return elbelia.common.Enums.DataOperation.TrxSuccessfullyDeleted;
             }
         }
 
-        public Enums.DataOperation Undelete(int sourceSystemId)
+        public elbelia.common.Enums.DataOperation Undelete(int sourceSystemId)
         {
             DateTime now = DateTime.Now;
 
             var sys = EFaturaContext.erp_system.Where(t => t.erp_id == sourceSystemId).FirstOrDefault();
 
             if (sys == null)
-                return Enums.DataOperation.TrxtErrorAnEntityDoesNotExists;
+                return elbelia.common.Enums.DataOperation.TrxtErrorAnEntityDoesNotExists;
             else
             {
                 sys.active_flag = 1;
@@ -142,7 +142,7 @@ namespace elbelia.data.Repository.Company
                 EFaturaContext.SaveChanges();
 
 
-                return Enums.DataOperation.TrxSuccessfullyUndeleted;
+                return elbelia.common.Enums.DataOperation.TrxSuccessfullyUndeleted;
             }
         }
 

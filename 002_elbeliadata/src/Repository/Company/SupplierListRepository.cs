@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using elbelia.common;
 using elbelia.data.Context;
 using elbelia.data.entity;
@@ -85,6 +85,7 @@ namespace elbelia.data.Repository.Company
                     case "CompanyName DESC":
                         orderByExpressions.Add(sortExpression.Replace("CompanyName", "company_name"));
                         break;
+                    default: continue;
                 }
             }
             return string.Join(",", orderByExpressions.ToArray());
@@ -98,6 +99,7 @@ namespace elbelia.data.Repository.Company
             }
 
             var whereString = filterExpressions
+                .ReplaceWCI("SupplierId", "dbid")
                 .ReplaceWCI("SupplierName", "name")
                 .ReplaceWCI("TaxOffice", "vergi_dairesi")
                 .ReplaceWCI("TaxOffice", "vergi_dairesi")
@@ -109,6 +111,7 @@ namespace elbelia.data.Repository.Company
                 .ReplaceWCI("GibType", "type")
                 .ReplaceWCI("CompanyId", "company_id")
                 .ReplaceWCI("CompanyName", "company_name")
+                .ReplaceWCI("Id", "dbid")
                 .ReplaceWCI("IsActive = true", "active_flag = 1")
                 .ReplaceWCI("IsActive = false", "active_flag = 0")
                 .ReplaceWCI("IsActive=true", "active_flag = 1")

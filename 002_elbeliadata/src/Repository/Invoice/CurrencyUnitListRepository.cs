@@ -2,7 +2,7 @@ using elbelia.data.Context;
 using elbelia.data.entity.Invoice;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.Invoice
 {

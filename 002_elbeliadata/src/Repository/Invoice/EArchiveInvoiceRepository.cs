@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 
+using elbelia.common;
 using elbelia.common.Enums;
 
 using elbelia.data.Context;

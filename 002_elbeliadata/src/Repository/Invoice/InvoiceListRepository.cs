@@ -6,7 +6,7 @@ using NLog;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Data;
 using System.Data.Entity;
 using System.Data.SqlClient;

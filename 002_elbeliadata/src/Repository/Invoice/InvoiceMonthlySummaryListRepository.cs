@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data.Entity.Validation;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using elbelia.data.Context;
 using elbelia.data.entity.Invoice;
 using elbelia.common;
-using elbelia.common.Resources;
 using System.Resources;
 using elbelia.common.Enums;
-using elbelia.common.Models;
 
 namespace elbelia.data.Repository.Invoice
 {
@@ -117,7 +115,7 @@ namespace elbelia.data.Repository.Invoice
 			var entity = new InvoiceMonthlySummaryListEntity()
 			{
 				CompanyId = dataClass.company_id.GetValueOrDefault(),
-				YearMonth = (int)dataClass.yearmonth,
+				YearMonth = dataClass.yearmonth.HasValue ? dataClass.yearmonth.Value.Year * 100 + dataClass.yearmonth.Value.Month : 0,
 				DirectionId = dataClass.cust_supp,
 				Direction = dataClass.cust_supp_desc,
 				InvoiceCount=dataClass.adet,

@@ -1,10 +1,8 @@
 using elbelia.common;
 using elbelia.common.Consts;
 using elbelia.common.Enums;
-using elbelia.common.Models;
 using elbelia.common.Ubltr.Invoice21;
 using elbelia.data.Context;
-using elbelia.data.Helper;
 using elbelia.data.entity.Invoice;
 using elbelia.data.entity.ServiceContracts;
 using System;

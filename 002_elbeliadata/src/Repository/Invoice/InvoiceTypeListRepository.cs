@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 using System.Data.Entity.Validation;
 using System.Diagnostics.CodeAnalysis;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using elbelia.data.Context;
 using elbelia.data.entity.Invoice;
 using elbelia.common;
-using elbelia.common.Resources;
 using System.Resources;
 using elbelia.common.Enums;
-using elbelia.common.Models;
 
 namespace elbelia.data.Repository.Invoice
 {

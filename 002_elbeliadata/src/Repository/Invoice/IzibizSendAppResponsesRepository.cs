@@ -1,15 +1,11 @@
-using eFaturaTransferProxy.eFaturaService;
-using elbelia.common.Resources;
 using elbelia.data.entity;
 using elbelia.data.Context;
 using elbelia.data.entity.Invoice;
 using elbelia.common;
-using elbelia.common.Models;
 using elbelia.common.Enums;
 using System.Net.Security;
 using NLog;
 using NLog.Fluent;
-using static eFaturaTransferProxy.eFaturaService.CodeListPortClient;
 namespace elbelia.data.Repository.Invoice
 {
     public class IzibizSendAppResponsesRepository : BaseRepositoryWithEntity<effe_invoices, InvoiceEntity>

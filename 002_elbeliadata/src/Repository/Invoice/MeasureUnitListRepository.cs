@@ -1,7 +1,5 @@
 using elbelia.common;
 using elbelia.common.Enums;
-using elbelia.common.Identity;
-using elbelia.common.Invoice;
 using elbelia.data.Context;
 using elbelia.data.entity;
 using elbelia.data.entity.Invoice;
@@ -10,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Transactions;
 
 namespace elbelia.data.Repository.Invoice

@@ -1,7 +1,5 @@
 using elbelia.common;
 using elbelia.common.Enums;
-using elbelia.common.Models;
-using elbelia.common.Resources;
 using elbelia.data.Context;
 using elbelia.data.entity.Invoice;
 using NLog;
@@ -9,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity.Validation;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Resources;
 
 namespace elbelia.data.Repository.Invoice

@@ -3,7 +3,7 @@ using elbelia.data.entity.Sales;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.Sales
 {

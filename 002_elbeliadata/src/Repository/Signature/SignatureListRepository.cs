@@ -8,7 +8,7 @@ using NLog;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.Signature
 {

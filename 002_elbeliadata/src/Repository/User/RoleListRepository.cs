@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using elbelia.common;
 using elbelia.data.Context;
 using elbelia.data.entity;

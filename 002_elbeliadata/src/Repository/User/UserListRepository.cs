@@ -4,7 +4,7 @@ using elbelia.data.entity.User;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 namespace elbelia.data.Repository.User
 {
