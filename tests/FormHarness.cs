@@ -165,10 +165,13 @@ namespace elbelia.tests
                 // A dialog left open by a failed test goes with its form.
                 foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != uiForm && f != Form).ToArray())
                     dialog.Close();
+                Get<ICommunicationObject>("wsclient")?.Abort();
                 Form.Dispose();
             });
             esignApi.Close();
-            integratorHost.Abort();
+            // Mono's dispatcher crashes the process when its listener loop ends after a hurried
+            // Abort has disposed the loop's handle; Close waits for the loop.
+            try { integratorHost.Close(TimeSpan.FromSeconds(5)); } catch { integratorHost.Abort(); }
         }
     }
 

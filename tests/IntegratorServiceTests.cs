@@ -1,7 +1,8 @@
 // Rule tests of the integrator's service stand-in (stubs/IntegratorService, not the real service):
 // the session rule, the signature checks on the returned account request, and the order
-// activation date rule. Each test hosts its own stand-in on a free port of 127.0.0.1 and talks
-// to it through the program's own contract over net.tcp.
+// activation date rule; and that the program's own client keeps overlapping calls apart. Each
+// test hosts its own stand-in on a free port of 127.0.0.1 and talks to it through the program's
+// own contract over net.tcp.
 extern alias integrator;
 extern alias esign;
 
@@ -144,6 +145,19 @@ namespace elbelia.tests
             Assert.Equal(ES.EnumResultCodes.basarisiz, result.resultcode);
             Assert.Equal(10, (int)JArray.Parse(client.getContractList("9876543210")).Single()["status"]);
             ((ICommunicationObject)client).Abort();
+        }
+
+        [Fact]
+        public void The_programs_client_gives_overlapping_calls_their_own_replies()
+        {
+            // Form1 loads the contracts and the orders on two threads at sign-in, on one client.
+            var client = new elbelia.form.ui32.ERPFaturaService.ERPFaturaInterfaceClient(new NetTcpBinding(SecurityMode.None), new EndpointAddress(address));
+            Assert.True(client.SignIn(out _, "demo", DemoHash));
+            string orders = client.getOrders("1234567890"), contracts = client.getContractList("1234567890");
+            var calls = Enumerable.Range(0, 40).Select(i => System.Threading.Tasks.Task.Run(() =>
+                i % 2 == 0 ? client.getOrders("1234567890") == orders : client.getContractList("1234567890") == contracts)).ToArray();
+            Assert.All(calls, call => Assert.True(call.Result));
+            client.Abort();
         }
 
         // ---- helpers ----
