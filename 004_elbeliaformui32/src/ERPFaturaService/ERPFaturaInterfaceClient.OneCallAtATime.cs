@@ -36,14 +36,17 @@ namespace elbelia.form.ui32.ERPFaturaService {
             public override IMessage Invoke(IMessage msg) {
                 var call = (IMethodCallMessage)msg;
                 var args = call.Args;
-                lock (this) {
-                    try {
-                        var result = call.MethodBase.Invoke(channel, args);
-                        return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
-                    }
-                    catch (TargetInvocationException e) {
-                        return new ReturnMessage(e.InnerException, call);
-                    }
+                try {
+                    object result;
+                    // Abort and Close, of IClientChannel, don't wait for the call in progress.
+                    if (call.MethodBase.DeclaringType == typeof(ERPFaturaInterface))
+                        lock (this) result = call.MethodBase.Invoke(channel, args);
+                    else
+                        result = call.MethodBase.Invoke(channel, args);
+                    return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
+                }
+                catch (TargetInvocationException e) {
+                    return new ReturnMessage(e.InnerException, call);
                 }
             }
         }
