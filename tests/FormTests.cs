@@ -42,7 +42,7 @@ namespace elbelia.tests
             h.WaitFor(() => h.Get<TabPage>("tabpageprocesseinvoice").Enabled, "the tabs to unlock");
             h.WaitFor(() => h.Get<DataGridView>("dgviewOrderProducts").Rows.Count == 3, "the orders");
             Assert.Equal("giriş yapıldı", h.Ui(() => h.Get<Label>("lbllogin").Text));
-            Assert.Equal(new[] { "Deneme Yazılım A.Ş. (1234567890)", "Örnek Ticaret Ltd. Şti. (9876543210)" },
+            Assert.Equal(new[] { "Deneme Yazılım A.Ş. (1234567890)", "Örnek Ticaret Ltd. Şti. (9876543210)", "Ünlü Gıda Ltd. Şti. (7777777777)" },
                 h.Ui(() => h.Get<ComboBox>("cmbprocesscontracts").Items.Cast<object>().Select(i => h.Get<ComboBox>("cmbprocesscontracts").GetItemText(i)).ToArray()));
             Assert.Contains("1234567890 - Deneme Yazılım A.Ş.", h.Ui(() => h.Get<ComboBox>("cmbprocesseinvoices").Text));
             Assert.StartsWith("1234567890-Deneme Yazılım A.Ş.", h.Ui(() => h.Get<ComboBox>("cmbprocesseinvoicecertificates").Items.Cast<object>().Select(i => h.Get<ComboBox>("cmbprocesseinvoicecertificates").GetItemText(i)).First(t => t.StartsWith("1234567890"))));
@@ -78,11 +78,11 @@ namespace elbelia.tests
         }
 
         /// <summary>Chooses the account, the certificate and the PIN on a tab, then confirms.</summary>
-        string[] Confirm(string account, string certificates, string pin, string button, string taxnumber = "1234567890", string certificate = "1234567890-", params DialogResult[] answers)
+        string[] Confirm(string account, string certificates, string pin, string button, string taxnumber = "1234567890", string certificate = "1234567890-", string pinCode = "123456", params DialogResult[] answers)
         {
             Assert.True(Pick(account, taxnumber), account);
             Assert.True(Pick(certificates, certificate), certificates);
-            h.Ui(() => h.Get<TextBox>(pin).Text = "123456");
+            h.Ui(() => h.Get<TextBox>(pin).Text = pinCode);
             return h.Click(button, answers.Length == 0 ? new[] { DialogResult.OK } : answers);
         }
 
@@ -140,6 +140,28 @@ namespace elbelia.tests
         }
 
         [Fact]
+        public void ClosingWithAnotherCustomersCertificateIsRefused()
+        {
+            LoggedIn();
+            Assert.Contains("Seçilen hesap ve sertifikanın VKN/TCKN numaraları uyuşmuyor", Assert.Single(Confirm("cmbcanceleinvoices", "cmbcanceleinvoicecertificates", "txtcanceleinvoicepin", "btnconfirmcanceleinvoice", "9876543210")));
+            var open = h.Get<elbelia.form.ui32.ERPFaturaService.ERPFaturaInterfaceClient>("wsclient").getCompanyListJsonByInt((int)elbelia.form.ui32.ERPFaturaService.GibAccountRequestType.EInvoice, new[] { 70 });
+            Assert.Contains("\"vergi_no\":\"9876543210\"", open);
+        }
+
+        [Fact]
+        public void AnAccountTabMovesTheAccountToTheCertificatesTaxNumberThenSignsIt()
+        {
+            LoggedIn();
+            var dialogs = Confirm("cmbprocessetickets", "cmbprocesseticketcertificates", "txtprocesseticketpin", "btnconfirmprocesseticket", "7777777777", "5555555555-", "111111", DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.OK);
+            // Yes to the certificate's tax number and to the change; then the renamed customer, who
+            // has no contract, gets the contracts tab's note, and the opening its thanks.
+            Assert.Contains("\"5555555555\" vergi numarası size mi ait?", dialogs[0]);
+            Assert.Contains("Açılış talebine onay verdiğiniz için teşekkür ederiz", dialogs.Last());
+            var opened = Newtonsoft.Json.Linq.JArray.Parse(h.Get<elbelia.form.ui32.ERPFaturaService.ERPFaturaInterfaceClient>("wsclient").getCompanyListJsonByInt((int)elbelia.form.ui32.ERPFaturaService.GibAccountRequestType.ETicket, new[] { 70 }));
+            Assert.Equal("5555555555", (string)opened.Single(a => (int)a["company_id"] == 5)["vergi_no"]);
+        }
+
+        [Fact]
         public void AWrongOrEmptyPinIsNotSigned()
         {
             LoggedIn();
@@ -182,7 +204,7 @@ namespace elbelia.tests
                 var grid = h.Get<DataGridView>("dgviewOrderProducts");
                 h.Get<TabControl>("tabcontrol").SelectedTab = h.Get<TabPage>("taborders");
                 var row = grid.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["seq"].Value == 2).Index;
-                Raise(grid, "OnCellContentDoubleClick", new DataGridViewCellEventArgs(grid.Columns["activation_datetime"].Index, row));
+                Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["activation_datetime"].Index, row));
                 h.Form.MonthCalendar.SetDate(date);
                 Raise(grid, "OnClick", EventArgs.Empty);
             });
@@ -202,8 +224,11 @@ namespace elbelia.tests
             LoggedIn();
             h.Ui(() =>
             {
+                // As a press from the login page: the mouse-down selects the tab, then MouseClick
+                // comes at the point the header stood on before.
                 var tabs = h.Get<TabControl>("tabcontrol");
                 var rect = tabs.GetTabRect(tabs.TabPages.IndexOf(h.Get<TabPage>("tabpageexit")));
+                tabs.SelectedTab = h.Get<TabPage>("tabpageexit");
                 Raise(tabs, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0));
             });
             Assert.Equal("Çıkış yapıldı", h.Ui(() => h.Get<Label>("lbllogin").Text));
@@ -274,7 +299,9 @@ namespace elbelia.tests
         [Fact]
         public void ACertificateOfNoCustomerChangesTheCustomersTaxNumber()
         {
-            var dialogs = SignOrneksContract("5555555555-", "111111", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
+            var dialogs = SignOrneksContract("5555555555-", "111111", DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.OK);
+            // Yes to the certificate's tax number and to the change; then the renamed customer, who
+            // has no contract, gets the contracts tab's note, and the opening its thanks.
             Assert.Contains("\"5555555555\" vergi numarası size mi ait?", dialogs[0]);
             Assert.Contains("İmzalama tamamlandı.", dialogs.Last());
             Assert.Contains("Yeni Firma A.Ş. (5555555555)", h.Ui(() => h.Get<ComboBox>("cmbprocesscontracts").Text));

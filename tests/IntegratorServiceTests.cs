@@ -57,7 +57,7 @@ namespace elbelia.tests
             Assert.Equal(ES.EnumResultCodes.oturumacilmamis, fault.Detail.errorcode);
 
             Assert.True(client.SignIn(out var customers, "demo", Sha256Hex("demo123")));
-            Assert.Equal(new[] { "1234567890^Deneme Yazılım A.Ş.", "9876543210^Örnek Ticaret Ltd. Şti." }, customers.OrderBy(c => c).ToArray());
+            Assert.Equal(new[] { "1234567890^Deneme Yazılım A.Ş.", "7777777777^Ünlü Gıda Ltd. Şti.", "9876543210^Örnek Ticaret Ltd. Şti." }, customers.OrderBy(c => c).ToArray());
             Assert.NotEmpty(JArray.Parse(client.getOrders("1234567890")));
 
             // One service instance per session: another session's refused sign-in leaves this one signed in.

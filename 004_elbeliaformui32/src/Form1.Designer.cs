@@ -357,6 +357,7 @@ namespace elbelia.form.ui32
             this.tabcontrol.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabcontrol.Location = new System.Drawing.Point(0, 0);
             this.tabcontrol.Multiline = true;
+            this.tabcontrol.Appearance = System.Windows.Forms.TabAppearance.Buttons;
             this.tabcontrol.Name = "tabcontrol";
             this.tabcontrol.SelectedIndex = 0;
             this.tabcontrol.Size = new System.Drawing.Size(820, 560);
@@ -2894,7 +2895,7 @@ namespace elbelia.form.ui32
             this.dgviewOrderProducts.Name = "dgviewOrderProducts";
             this.dgviewOrderProducts.Size = new System.Drawing.Size(770, 423);
             this.dgviewOrderProducts.TabIndex = 1;
-            this.dgviewOrderProducts.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgviewOrderProducts_CellContentDoubleClick);
+            this.dgviewOrderProducts.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgviewOrderProducts_CellContentDoubleClick);
             this.dgviewOrderProducts.Click += new System.EventHandler(this.dgviewOrderProducts_Click);
             // 
             // order_id

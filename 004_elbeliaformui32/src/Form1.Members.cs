@@ -98,7 +98,7 @@ namespace elbelia.form.ui32
             combo.ValueMember = "value";
             combo.DataSource = companylist
                 .Where(t => statuses.Contains(((JObject)t).Value<int?>(statusfield) ?? 0))
-                .Select(t => new { text = (string)t.vergi_no + " - " + (string)t.name, value = (int)t.company_id }).ToList();
+                .Select(t => new { text = (string)t.vergi_no + " - " + (string)t.name, value = (string)t.company_id }).ToList();
         }
 
         private void fill_certificatecombo<T>(ComboBox combo, List<T> certificates)
