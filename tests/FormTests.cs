@@ -299,9 +299,7 @@ namespace elbelia.tests
         [Fact]
         public void ACertificateOfNoCustomerChangesTheCustomersTaxNumber()
         {
-            var dialogs = SignOrneksContract("5555555555-", "111111", DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.OK);
-            // Yes to the certificate's tax number and to the change; then the renamed customer, who
-            // has no contract, gets the contracts tab's note, and the opening its thanks.
+            var dialogs = SignOrneksContract("5555555555-", "111111", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
             Assert.Contains("\"5555555555\" vergi numarası size mi ait?", dialogs[0]);
             Assert.Contains("İmzalama tamamlandı.", dialogs.Last());
             Assert.Contains("Yeni Firma A.Ş. (5555555555)", h.Ui(() => h.Get<ComboBox>("cmbprocesscontracts").Text));
