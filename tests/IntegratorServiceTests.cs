@@ -48,8 +48,9 @@ namespace elbelia.tests
             var first = new ChannelFactory<IFirstCall>(new NetTcpBinding(SecurityMode.None), address).CreateChannel();
             var fault = Assert.Throws<FaultException<ES.ERPFaturaFaultType>>(() => first.getOrders("1234567890"));
             Assert.Equal(ES.EnumResultCodes.oturumacilmamis, fault.Detail.errorcode);
-            ((ICommunicationObject)first).Abort();
 
+            // Every session stays open until the end: Mono's listener can lose a new connection
+            // while it still walks a channel whose client has just aborted.
             var client = Connect();
             Assert.False(client.SignIn(out var none, "demo", Sha256Hex("yanlis")));
             Assert.Null(none);
@@ -67,6 +68,7 @@ namespace elbelia.tests
             Assert.NotEmpty(JArray.Parse(client.getContractList("1234567890")));
             ((ICommunicationObject)other).Abort();
             ((ICommunicationObject)client).Abort();
+            ((ICommunicationObject)first).Abort();
         }
 
         [Fact]
