@@ -11,7 +11,7 @@ namespace elbelia.common.Enums
         [EnumDescription("Entegratör İmzaladı")]
         SignedByIntegrator = 10,
 
-        [EnumDescription("Kısmi Tahsilat Yapıldı")]
+        [EnumDescription("Müşteri İmzaladı")]
         SignedByCustomer = 20
     }
 }
