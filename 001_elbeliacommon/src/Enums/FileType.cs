@@ -22,7 +22,7 @@ namespace elbelia.common.Enums
         TEXT,
 
         [EnumDescription("TXT")]
-        PDF = 5,
+        PDF,
 
         [EnumDescription("DIRECTORY")]
         DIRECTORY = 7,
