@@ -49,7 +49,10 @@ namespace elbelia.common
         public static bool isValidDatevalue(string datestring, string dateformat, out DateTime? datedate)
         {
             datedate = null;
-            datestring = datestring.Substring(0, dateformat.Length);
+            if (datestring == null)
+                return false;
+            if (datestring.Length > dateformat.Length)
+                datestring = datestring.Substring(0, dateformat.Length);
             DateTime d;
             if (DateTime.TryParseExact(datestring, dateformat, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) == false)
                 return false;
@@ -362,7 +365,7 @@ namespace elbelia.common
         {
             var settings = new Newtonsoft.Json.JsonSerializerSettings
             {
-                TypeNameHandling = Newtonsoft.Json.TypeNameHandling.All,
+                TypeNameHandling = Newtonsoft.Json.TypeNameHandling.None,
                 TypeNameAssemblyFormat = FormatterAssemblyStyle.Full
             };
 
@@ -923,7 +926,7 @@ namespace elbelia.common
                 !string.IsNullOrEmpty(emailBody)
                 && emailReceivers != null && emailReceivers.Length > 0)
             {
-                MailMessage message = new MailMessage();
+                using MailMessage message = new MailMessage();
                 message.From = new MailAddress(emailSender);
                 for (int i = 0; i < emailReceivers.Length; i++)
                 {
@@ -944,7 +947,7 @@ namespace elbelia.common
                 var emailport = Convert.ToInt32(ConfigurationManager.AppSettings["emailPort"]);
                 var emailhost = ConfigurationManager.AppSettings["emailHost"];
 
-                SmtpClient smtpClient = new SmtpClient(emailhost, emailport);
+                using SmtpClient smtpClient = new SmtpClient(emailhost, emailport);
                 smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                 if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["UseDefaultCredentials"]))
                 {
