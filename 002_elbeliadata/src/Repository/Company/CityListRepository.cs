@@ -74,6 +74,7 @@ namespace elbelia.data.Repository.Company
                 }
             }
 
+            if (temp.Count == 0) temp.Add("desc ASC");
             return string.Join(",", temp.ToArray());
         }
 
