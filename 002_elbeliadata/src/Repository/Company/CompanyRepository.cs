@@ -130,10 +130,10 @@ namespace elbelia.data.Repository.Company
                 return DataOperation.RecordNotFound;
             }
 
-            // Only the first matching id is read; if it is this same record another duplicate row
-            // could still exist and would go unnoticed. FirstOrDefault returns 0 when nothing
-            // matches, which the check below treats as no conflict.
-            var con = EFaturaContext.company.Where(t => t.name == updatedEntityClass.CompanyName || (t.vergi_no == updatedEntityClass.TaxNumber && t.gibalias == updatedEntityClass.GIBReceiverAlias) || (t.vergi_no == updatedEntityClass.TaxNumber && t.gibaliasgb == updatedEntityClass.GIBSenderAlias)).Select(t => t.dbid).FirstOrDefault();
+            // The record itself is left out of the query, so any matching id is another row.
+            // FirstOrDefault returns 0 when nothing matches, which the check below treats as no
+            // conflict.
+            var con = EFaturaContext.company.Where(t => t.dbid != updatedEntityClass.Id && (t.name == updatedEntityClass.CompanyName || (t.vergi_no == updatedEntityClass.TaxNumber && t.gibalias == updatedEntityClass.GIBReceiverAlias) || (t.vergi_no == updatedEntityClass.TaxNumber && t.gibaliasgb == updatedEntityClass.GIBSenderAlias))).Select(t => t.dbid).FirstOrDefault();
 
             if (con > 0 && con != updatedEntityClass.Id)
             {
@@ -241,10 +241,9 @@ namespace elbelia.data.Repository.Company
                             yetkilikisi = company.name;
 
                         // Split on a single space never returns an empty array, so indexing the
-                        // last element is always in range; a name with a trailing space makes the
-                        // last element the empty string, and Replace with an empty old value
-                        // throws ArgumentException, which the outer catch turns into
-                        // DataOperation.Error for the whole batch.
+                        // last element is always in range; the given name is the text before the
+                        // last element, so a name with a trailing space keeps the whole name as
+                        // the given name and an empty family name.
                         var yetkilikisiSplitted = yetkilikisi.Split(' ');
 
                         // Two user accounts go into one process request: the GB entry carries the
@@ -273,7 +272,7 @@ namespace elbelia.data.Repository.Company
                                         PersonName = new PersonNameType()
                                         {
                                             FormattedName = new FormattedNameType() { Value = company.name },
-                                            GivenName = new NameType1[] { new NameType1() { Value = company.vergi_no.Length == 11 ? yetkilikisi.Replace(yetkilikisiSplitted[yetkilikisiSplitted.Length - 1], "") : null } },
+                                            GivenName = new NameType1[] { new NameType1() { Value = company.vergi_no.Length == 11 ? yetkilikisi.Substring(0, yetkilikisi.Length - yetkilikisiSplitted[yetkilikisiSplitted.Length - 1].Length) : null } },
                                             MiddleName = new MiddleNameType(),
                                             FamilyName = new FamilyNameType[] { new FamilyNameType() { Value = company.vergi_no.Length == 11 ? yetkilikisiSplitted[yetkilikisiSplitted.Length - 1] : null } }
                                         },
@@ -301,7 +300,7 @@ namespace elbelia.data.Repository.Company
                                         PersonName = new PersonNameType()
                                         {
                                             FormattedName = new FormattedNameType() { Value = company.name },
-                                            GivenName = new NameType1[] { new NameType1() { Value = company.vergi_no.Length == 11 ? yetkilikisi.Replace(yetkilikisiSplitted[yetkilikisiSplitted.Length - 1], "") : null } },
+                                            GivenName = new NameType1[] { new NameType1() { Value = company.vergi_no.Length == 11 ? yetkilikisi.Substring(0, yetkilikisi.Length - yetkilikisiSplitted[yetkilikisiSplitted.Length - 1].Length) : null } },
                                             MiddleName = new MiddleNameType(),
                                             FamilyName = new FamilyNameType[] { new FamilyNameType() { Value = company.vergi_no.Length == 11 ? yetkilikisiSplitted[yetkilikisiSplitted.Length - 1] : null } }
                                         },
