@@ -75,6 +75,8 @@ namespace elbelia.data.Repository.Company
                         break;
                 }
             }
+            if (sortList.Count == 0)
+            { sortList.Add("desc ASC"); }
             return string.Join(",", sortList.ToArray());
         }
 
