@@ -72,6 +72,8 @@ namespace elbelia.data.Repository.Company
 
         private static string ConvertFilterExpressions2Where(string filterExpressions)
         {
+            if (string.IsNullOrWhiteSpace(filterExpressions))
+            { return "true"; }
             string where = filterExpressions.ReplaceWCI("GibIdentifier", "identifier")
                                             .ReplaceWCI("GibAliasType", "aliastype")
                                             .ReplaceWCI("GibAlias", "alias")
