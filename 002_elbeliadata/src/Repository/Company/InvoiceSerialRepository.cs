@@ -49,6 +49,7 @@ namespace elbelia.data.Repository.Company
                                              seri = newEntityClass.InvoiceSerialCode,
                                              year = newEntityClass.Year,
                                              company_id = newEntityClass.CompanyId,
+                                             source_system = newEntityClass.SourceSystemId,
                                              lastserial = newEntityClass.LastSerialUsed.GetValueOrDefault() != 0 ? newEntityClass.LastSerialUsed : null,
                                              lastinvoicedate = newEntityClass.LastSerialUsed.GetValueOrDefault() != 0 ? newEntityClass.LastInvoiceDateUsed : null,
                                              insert_datetime = utcDateTime,
