@@ -51,6 +51,8 @@ namespace elbelia.data.Repository.Company
                 if (expr == "SourceSystemName ASC" || expr == "SourceSystemName DESC")
                     orderStr.Add(expr.Replace("SourceSystemName", "erp_name_version"));
             }
+            if (orderStr.Count == 0)
+                orderStr.Add("code ASC");
             String tmpS = String.Join(",", orderStr.ToArray());
             return tmpS;
         }        
