@@ -106,6 +106,7 @@ namespace elbelia.data.Repository.Company
             if (updatedItem == null) return DataOperation.AnyItemToProcessNotFound;
 
             var existingItemCheck = EFaturaContext.suppliers.Where(t =>
+                    t.dbid != updatedEntityClass.Id &&
                     t.company_id == updatedEntityClass.CompanyId &&
                     (
                         t.name == updatedEntityClass.SupplierName ||
