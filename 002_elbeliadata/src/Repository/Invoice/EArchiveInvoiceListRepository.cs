@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 
+using elbelia.common;
 using elbelia.common.Consts;
 
 using elbelia.data.Context;
@@ -20,9 +21,9 @@ namespace elbelia.data.Repository.Invoice
         public List<EArchiveInvoiceSummaryListEntity> GetEArchiveInvoiceSummaryList(int startRowIndex, int maximumRows, List<string> sortExpressions, string filterExpression, ref int totalCount)
         {
             string orderBy = ConvertSortExpressions2OrderBy(sortExpressions);
-            // The caller's filter is overwritten, so the count and the page always cover every row
+            // The caller's filter limits both the count and the page; an empty filter covers every row
             // of the view.
-            string dynamicWhere = filterExpression = " 1 = 1 ";
+            string dynamicWhere = ConvertFilterExpressions2Where(filterExpression);
 
             IQueryable<earchiveinvoiceview> q = EFaturaContext.earchiveinvoiceview.AsQueryable().Where(dynamicWhere);
 
@@ -114,6 +115,20 @@ namespace elbelia.data.Repository.Invoice
             // Columns are joined as a dynamic ORDER BY in the order given, e.g. "invoiceyear
             // DESC,invoicemonth ASC,company_id ASC" for the defaults.
             return String.Join(",", orderby.ToArray());
+        }
+
+        private static string ConvertFilterExpressions2Where(string filterExpressions)
+        {
+            if (String.IsNullOrWhiteSpace(filterExpressions))
+                return " 1 = 1 ";
+
+            return filterExpressions.ReplaceWCI("CompanyId", "company_id")
+                .ReplaceWCI("EArchiveId", "earchive_id")
+                .ReplaceWCI("InvoiceMonthId", "invoicemonth")
+                .ReplaceWCI("InvoiceMinDate", "mintarih")
+                .ReplaceWCI("InvoiceMaxDate", "makstarih")
+                .ReplaceWCI("EArchiveStatusDesc", "status_desc")
+                .ReplaceWCI("EArchiveStatus", "status");
         }
 
         protected override EArchiveInvoiceSummaryListEntity DataToEntity(earchiveinvoiceview dataClass)
