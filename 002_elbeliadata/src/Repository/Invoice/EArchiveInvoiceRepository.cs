@@ -79,13 +79,17 @@ namespace elbelia.data.Repository.Invoice
                             };
                             // The record is saved before the invoices are linked, so that its
                             // generated dbid exists to link them to.
-                            EFaturaContext.earchivereport.Add(earchivereport);
-                            EFaturaContext.SaveChanges();
-                            // The invoices are linked and saved after the record is committed. If
-                            // this second save fails, the record stays without its invoices and
-                            // the catch still reports not created.
-                            query.ToList().ForEach(t => t.earchive_id = earchivereport.dbid);
-                            EFaturaContext.SaveChanges();
+                            using (var transaction = EFaturaContext.Database.BeginTransaction())
+                            {
+                                EFaturaContext.earchivereport.Add(earchivereport);
+                                EFaturaContext.SaveChanges();
+                                // The invoices are linked and saved after the record is saved. Both
+                                // saves share one transaction, so if this second save fails the
+                                // record is rolled back and the catch reports not created.
+                                query.ToList().ForEach(t => t.earchive_id = earchivereport.dbid);
+                                EFaturaContext.SaveChanges();
+                                transaction.Commit();
+                            }
                             result = DataOperation.eArchiveReportCreated;
                         }
                         else
