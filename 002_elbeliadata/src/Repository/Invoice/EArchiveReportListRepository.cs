@@ -110,7 +110,12 @@ namespace elbelia.data.Repository.Invoice
                         break;
                 }
             }
-            // If no recognised expression remains, the joined order string is empty.
+            // If no recognised expression remains, the default order is used.
+            if (orderby.Count == 0)
+            {
+                orderby.Add("reportyear DESC");
+                orderby.Add("reportmonth ASC");
+            }
             return String.Join(",", orderby.ToArray());
         }
 
