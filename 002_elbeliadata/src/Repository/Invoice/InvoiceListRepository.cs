@@ -272,10 +272,10 @@ namespace elbelia.data.Repository.Invoice
                                                            .ReplaceWCI("Read=false", string.Format("(useridsread == null || not useridsread.Contains(\",{0},\"))", this.UserId))
                                                            .ReplaceWCI("Read = False", string.Format("(useridsread == null || not useridsread.Contains(\",{0},\"))", this.UserId))
                                                            .ReplaceWCI("Read=False", string.Format("(useridsread == null || not useridsread.Contains(\",{0},\"))", this.UserId))
-                                                           .ReplaceWCI("Mark = true", " 1=1 ")
-                                                           .ReplaceWCI("Mark=true", " 1=1 ")
-                                                           .ReplaceWCI("Mark = True", " 1=1 ")
-                                                           .ReplaceWCI("Mark=True", " 1=1 ")
+                                                           .ReplaceWCI("Mark = true", string.Format("(useridsmarked.Contains(\",{0},\"))", this.UserId))
+                                                           .ReplaceWCI("Mark=true", string.Format("(useridsmarked.Contains(\",{0},\"))", this.UserId))
+                                                           .ReplaceWCI("Mark = True", string.Format("(useridsmarked.Contains(\",{0},\"))", this.UserId))
+                                                           .ReplaceWCI("Mark=True", string.Format("(useridsmarked.Contains(\",{0},\"))", this.UserId))
                                                            .ReplaceWCI("Mark = false", string.Format("(useridsmarked == null || not useridsmarked.Contains(\",{0},\"))", this.UserId))
                                                            .ReplaceWCI("Mark=false", string.Format("(useridsmarked == null || not useridsmarked.Contains(\",{0},\"))", this.UserId))
                                                            .ReplaceWCI("Mark = False", string.Format("(useridsmarked == null || not useridsmarked.Contains(\",{0},\"))", this.UserId))
@@ -376,8 +376,8 @@ namespace elbelia.data.Repository.Invoice
                     SystemRespEnvelopeInsertDate = dataClass.envresp_sysenv_insert_datetime,
                     SystemRespEnvelopeStatusId = dataClass.envresp_sysenv_envstatus == null ? 0 : dataClass.envresp_sysenv_envstatus.Value,
                     SystemRespEnvelopeStatus = dataClass.envresp_sysenv_envstatus_desc,
-                    Read = (dataClass.useridsread == null ? false : true),
-                    Mark = (dataClass.useridsmarked == null ? false : true),
+                    Read = (dataClass.useridsread == null ? false : dataClass.useridsread.Contains("," + this.UserId.ToString() + ",")),
+                    Mark = (dataClass.useridsmarked == null ? false : dataClass.useridsmarked.Contains("," + this.UserId.ToString() + ",")),
                     IsActive = dataClass.active_flag == 1,
                     IsArchive = dataClass.archive_flag == 1,
                     UserId = dataClass.update_user,
