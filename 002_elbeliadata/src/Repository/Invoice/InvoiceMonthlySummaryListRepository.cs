@@ -36,7 +36,8 @@ namespace elbelia.data.Repository.Invoice
 
 			List<invoicesmonthlysummaryview> result = EFaturaContext.Database.SqlQuery<invoicesmonthlysummaryview>(sql).ToList();
 
-			return DataToEntities(result);
+			totalCount = result.Count;
+			return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());
 
 
 
@@ -86,6 +87,9 @@ namespace elbelia.data.Repository.Invoice
 						break;
 				}
 			}
+
+			if (orderByItems.Count == 0)
+				orderByItems.Add("yearmonth ASC");
 
 			return string.Join(",", orderByItems.ToArray());
 		}
