@@ -125,6 +125,7 @@ namespace elbelia.data.Repository.Invoice
                         catch (Exception x)
                         {
                             dbTransaction.Dispose();
+                            foreach (var entry in EFaturaContext.ChangeTracker.Entries<effe_invoices>().Where(e => e.State == EntityState.Added).ToList()) entry.State = EntityState.Detached;
 
                             string msg = x.Message;
                             response.remark += string.Format("error ({0})", msg);
@@ -375,7 +376,7 @@ namespace elbelia.data.Repository.Invoice
             existingDataClass.tarih = updatedEntityClass.InvoiceDate;
             existingDataClass.despatchref = updatedEntityClass.DespatchReference;
             existingDataClass.despatchdate = updatedEntityClass.DespatchDate;
-            existingDataClass.invoice_type_id = updatedEntityClass.GIBInvoiceTypeId;
+            existingDataClass.gib_invoice_type = updatedEntityClass.GIBInvoiceTypeId.ToString();
             existingDataClass.senario_id = updatedEntityClass.InvoiceScenarioId;
             existingDataClass.currencycode = updatedEntityClass.CurrencyCode;
             existingDataClass.uuid = updatedEntityClass.InvoiceUUID;
@@ -828,6 +829,7 @@ namespace elbelia.data.Repository.Invoice
                                 insert_datetime = dtNow,
                                 insert_user = this.UserId
                             };
+                            EFaturaContext.Set<invoice_returns>().Add(existingInvoiceReturn);
                         }
                     }
                 }
@@ -984,7 +986,7 @@ namespace elbelia.data.Repository.Invoice
                                                           .SingleOrDefault(t => t.dbid == invoiceId &&
                                                                                 t.cust_supp == (int)InvoceProcessType.OUT && 
                                                                                 t.active_flag == 1 &&
-                                                                                ((t.earchive_flag == null && 
+                                                                                (((t.earchive_flag == null || t.earchive_flag == 0) && 
                                                                                   (t.status == (int)GIBOutgoingInvoiceStatus.WaitingToConfirm ||
                                                                                    t.status == (int)GIBOutgoingInvoiceStatus.WaitingToSend ||
                                                                                    t.status == (int)GIBOutgoingInvoiceStatus.Send ||
