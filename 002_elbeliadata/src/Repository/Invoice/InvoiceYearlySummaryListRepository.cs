@@ -35,6 +35,7 @@ namespace elbelia.data.Repository.Invoice
                                             order by {orderByCondition}";
 
             List<invoicesyearlysummaryview> result = EFaturaContext.Database.SqlQuery<invoicesyearlysummaryview>(sql).ToList();
+            totalCount = result.Count;
 
             return DataToEntities(result);
 
@@ -48,7 +49,7 @@ namespace elbelia.data.Repository.Invoice
             List<string> orderByItems = new List<string>();
 
             if (sortExpressions.Count == 0)
-                sortExpressions.Add("YearMonth ASC");
+                sortExpressions.Add("CompanyId ASC");
 
             foreach (string sortExpression in sortExpressions)
             {
