@@ -48,7 +48,7 @@ namespace elbelia.data.Repository.Invoice
         {
             List<string> sortExpressionsList = new List<string>();
             // An empty list gets a default code sort added, and this mutates the caller's list. If
-            // every entry is unrecognised the result is an empty order string.
+            // every entry is unrecognised the result falls back to an ascending code sort.
             if (sortExpressions.Count == 0) sortExpressions.Add("MeasureUnitCode ASC");
             foreach (string sortExpression in sortExpressions)
             {
@@ -64,6 +64,7 @@ namespace elbelia.data.Repository.Invoice
                         break;
                 }
             }
+            if (sortExpressionsList.Count == 0) sortExpressionsList.Add("code ASC");
             return string.Join(",", sortExpressionsList.ToArray());
         }
         protected override MeasureUnitListEntity DataToEntity(invoicedquantitycode dataClass)
