@@ -62,6 +62,8 @@ namespace elbelia.data.Repository.Sales
                         break;
                 }
             }
+            if (!sortExpressions2.Any())
+                sortExpressions2.Add("title ASC");
             return string.Join(",", sortExpressions2.ToArray());
         }
 
