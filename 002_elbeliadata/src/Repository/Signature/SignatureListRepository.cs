@@ -34,6 +34,7 @@ namespace elbelia.data.Repository.Signature
             catch (System.Exception e)
             {
                 elbelia.common.Tools.logError(logger, e, UserId);
+                CloseClient(client);
                 return new List<SignatureListEntity>();
             }
 
@@ -67,6 +68,22 @@ namespace elbelia.data.Repository.Signature
             {
                 elbelia.common.Tools.logError(logger, e, UserId);
                 return new List<SignatureListEntity>();
+            }
+            finally
+            {
+                CloseClient(client);
+            }
+        }
+
+        private static void CloseClient(ralvoNorWCFInterfaceClient client)
+        {
+            try
+            {
+                client.Close();
+            }
+            catch (System.Exception)
+            {
+                client.Abort();
             }
         }
 
