@@ -4,6 +4,7 @@ using elbelia.data.Repository.Company;
 using ralvoNorWCFClient;
 using NLog;
 using System;
+using System.ServiceModel;
 using System.Text.RegularExpressions;
 
 namespace elbelia.data.Repository.Signature
@@ -27,6 +28,7 @@ namespace elbelia.data.Repository.Signature
             catch (Exception e)
             {
                 elbelia.common.Tools.logError(logger, e, UserId);
+                client.Abort();
                 return null;
             }
 
@@ -46,20 +48,40 @@ namespace elbelia.data.Repository.Signature
                 elbelia.common.Tools.logError(logger, e, UserId);
                 return null;
             }
+            finally
+            {
+                CloseClient(client);
+            }
+        }
+
+        private static void CloseClient(ralvoNorWCFInterfaceClient client)
+        {
+            try
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
         }
 
         protected override SignatureEntity DataToEntity(string dataClass)
         {
-            var match = Regex.Match(dataClass, @"([.]+)-([.]+)\(([.]+)\)", RegexOptions.IgnoreCase);
-            if (match.Success && match.Groups.Count == 3)
+            // The key reads "vkn-owner(serial)", as the program's certificate lists show a certificate.
+            var match = Regex.Match(dataClass, @"(.+)-(.+)\((.+)\)", RegexOptions.IgnoreCase);
+            if (match.Success && match.Groups.Count == 4)
             {
                 var cr = new CompanyRepository(UserId);
-                var company = cr.GetEntity(match.Groups[2].Value);
+                var company = cr.GetEntity(match.Groups[1].Value);
 
                 return new SignatureEntity()
                 {
                     CertificationKey = dataClass,
-                    SignatureSerial = match.Groups[0].Value,
+                    SignatureSerial = match.Groups[3].Value,
                     OwnerVkn = match.Groups[1].Value,
                     CompanyEntity = company
                 };
