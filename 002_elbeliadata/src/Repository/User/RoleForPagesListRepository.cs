@@ -66,6 +66,8 @@ namespace elbelia.data.Repository.User
                         break;
                 }
             }
+            if (orderByExpressions.Count == 0)
+                orderByExpressions.Add("relativepageuri ASC");
             return string.Join(",", orderByExpressions.ToArray());
         }
 
