@@ -117,7 +117,7 @@ namespace elbelia.data.Repository.User
                 IsActive = dataClass.active_flag == 1,
                 IsCompanyRequired = dataClass.companyrequired == 1,
                 LastUpdatingUser = user?.name ?? "",
-                LastUpdatingDatetime = dataClass.update_datetime.Value
+                LastUpdatingDatetime = dataClass.update_datetime.GetValueOrDefault()
             };
             return dataTarget;
         }
