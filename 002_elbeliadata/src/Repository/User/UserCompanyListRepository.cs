@@ -68,7 +68,7 @@ namespace elbelia.data.Repository.User
                         break;
                     case "Phone ASC":
                     case "Phone DESC":
-                        orderByExpressions.Add(sortExpression.Replace("Phone", "phone"));
+                        orderByExpressions.Add(sortExpression.Replace("Phone", "telefon"));
                         break;
                     case "CreateDate ASC":
                     case "CreateDate DESC":
@@ -124,8 +124,8 @@ namespace elbelia.data.Repository.User
                 .ReplaceWCI("Department", "department")
                 .ReplaceWCI("LoginName", "name")
                 .ReplaceWCI("Email", "email")
-                .ReplaceWCI("Phone", "phone")
-                .ReplaceWCI("CreateDate", "insert_datetime")
+                .ReplaceWCI("Phone", "telefon")
+                .ReplaceWCI("CreateDate", "create_datetime")
                 .ReplaceWCI("MustChangePasswordDesc", "pass_changed")
                 .ReplaceWCI("LastLoginDate", "lastlogin")
                 .ReplaceWCI("LastAccessToken", "accesstoken")
