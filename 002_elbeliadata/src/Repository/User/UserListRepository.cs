@@ -86,7 +86,7 @@ namespace elbelia.data.Repository.User
 
                     case "Phone ASC":
                     case "Phone DESC":
-                        sortList.Add(item.Replace("Phone", "phone"));
+                        sortList.Add(item.Replace("Phone", "telefon"));
                         break;
 
                     case "CreateDate ASC":
@@ -152,8 +152,8 @@ namespace elbelia.data.Repository.User
                 .ReplaceWCI("Department", "department")
                 .ReplaceWCI("LoginName", "name")
                 .ReplaceWCI("Email", "email")
-                .ReplaceWCI("Phone", "phone")
-                .ReplaceWCI("CreateDate", "insert_datetime")
+                .ReplaceWCI("Phone", "telefon")
+                .ReplaceWCI("CreateDate", "create_datetime")
                 .ReplaceWCI("MustChangePasswordDesc", "pass_changed")
                 .ReplaceWCI("LastLoginDate", "lastlogin")
                 .ReplaceWCI("LastAccessToken", "accesstoken")
