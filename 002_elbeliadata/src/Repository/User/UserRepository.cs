@@ -174,7 +174,7 @@ namespace elbelia.data.Repository.User
                     users.incinvemail_flag = newEntityClass.ReceiveIncInvEmail ? 1 : 0;
                     users.telefon = newEntityClass.Phone;
                     users.password = elbelia.common.Security.sha256(newEntityClass.LoginName);
-                    users.pass_changed = 1;
+                    users.pass_changed = 0;
                     users.company_id = (newEntityClass.CompanyId != 0 ? newEntityClass.CompanyId : (int?)null);
                     users.insert_datetime = dtNow;
                     users.insert_user = UserId;
