@@ -54,11 +54,11 @@ namespace elbelia.form.ui32
                         });
                     }
                     // GetOrders may run off the UI thread. Binding the grid must happen on the
-                    // thread that owns it, so the refresh is marshalled there while the lock is
-                    // still held.
+                    // thread that owns it, so the refresh is posted there without waiting while
+                    // the lock is held.
                     if (dgviewOrderProducts.InvokeRequired)
                     {
-                        dgviewOrderProducts.Invoke(new MethodInvoker(() => { RefreshOrderProductsUI(externalwaitscope); }));
+                        dgviewOrderProducts.BeginInvoke(new MethodInvoker(() => { RefreshOrderProductsUI(externalwaitscope); }));
                     }
                     else
                     {
@@ -70,63 +70,64 @@ namespace elbelia.form.ui32
                 {
                     // The cursor is reset and the form repainted before the modal box so the wait
                     // cursor does not stay visible behind the message.
-                    Cursor.Current = Cursors.Default;
-                    this.Refresh();
                     var _message = e.Detail.errordesc;
-                    Append(_message);
-                    Tools.logError(logger, _message, 0);
-                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowOrderError(_message);
                     return;
                 }
                 catch (CommunicationObjectFaultedException e)
                 {
-                    Cursor.Current = Cursors.Default;
-                    this.Refresh();
                     var _message = "Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")";
-                    Append(_message);
-                    Tools.logError(logger, _message, 0);
-                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowOrderError(_message);
                     return;
                 }
                 catch (FaultException e)
                 {
-                    Cursor.Current = Cursors.Default;
-                    this.Refresh();
                     var _message = "Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")";
-                    Append(_message);
-                    Tools.logError(logger, _message, 0);
-                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowOrderError(_message);
                     return;
                 }
                 catch (Exception e)
                 {
-                    Cursor.Current = Cursors.Default;
-                    this.Refresh();
                     var _message = "Lokal bilgisayarda hata oluştu: " + e.Message;
-                    Append(_message);
-                    Tools.logError(logger, _message, 0);
-                    MessageBox.Show(_message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowOrderError(_message);
                     return;
                 }
             }
+        }
+
+        private void ShowOrderError(string message)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(() => ShowOrderError(message)));
+                return;
+            }
+            Cursor.Current = Cursors.Default;
+            this.Refresh();
+            Append(message);
+            Tools.logError(logger, message, 0);
+            MessageBox.Show(message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void RefreshOrderProductsUI(bool externalwaitscope = false)
         {
             // ToArray binds a snapshot, so later clearing or refilling of orderproducts does not
             // change the rows already shown.
-            dgviewOrderProducts.DataSource = orderproducts.Select(t =>
-                    new
-                    {
-                        t.order_id,
-                        t.order_datetime,
-                        t.confirm_datetime,
-                        t.seq,
-                        t.product_name,
-                        t.counts,
-                        t.activation_datetime,
-                    })
-                    .ToArray();
+            lock (orderlocker)
+            {
+                dgviewOrderProducts.DataSource = orderproducts.Select(t =>
+                        new
+                        {
+                            t.order_id,
+                            t.order_datetime,
+                            t.confirm_datetime,
+                            t.seq,
+                            t.product_name,
+                            t.counts,
+                            t.activation_datetime,
+                        })
+                        .ToArray();
+            }
             // When the caller manages its own wait cursor around several steps, it stays in place
             // until the caller resets it.
             if (!externalwaitscope) Cursor.Current = Cursors.Default;
