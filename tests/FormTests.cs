@@ -56,6 +56,21 @@ namespace elbelia.tests
             Assert.Contains("oturum başarısız!", h.Log);
             Assert.False(h.Ui(() => h.Get<TabPage>("tabpageprocesseinvoice").Enabled));
         }
+
+        [Fact]
+        public void AUserWithNoAccountAfterAnotherGetsNoneOfTheOthersAccounts()
+        {
+            LoggedIn();
+            h.Ui(() =>
+            {
+                h.Get<TextBox>("txtuser").Text = "bos";
+                h.Get<TextBox>("txtpass").Text = "bos123";
+            });
+            Assert.Equal(new[] { "Hata: kullanıcıya bağlı hesap bulunamadı!" }, h.Click("btnlogin", DialogResult.OK));
+            h.Settle();
+            Assert.Equal(0, h.Ui(() => h.Get<ComboBox>("cmbprocesscontracts").Items.Count));
+            Assert.Null(h.Get<string>("selectedTaxnumber"));
+        }
     
         void LoggedIn()
         {

@@ -51,6 +51,9 @@ namespace elbelia.form.ui32
                 // catch below reports that as a local error.
                 if (wsclient.SignIn(out var customersInIşlemYapılabilecekHesaplar, user, cryptedpass))
                 {
+                    customers = new List<object>();
+                    taxnumberOfCustomers = new string[0];
+                    selectedTaxnumber = null;
                     if (customersInIşlemYapılabilecekHesaplar != null)
                     {
                         // Sorting by name fixes the order the combos show, and it makes the first
@@ -67,8 +70,8 @@ namespace elbelia.form.ui32
                         if (taxnumberOfCustomers != null && taxnumberOfCustomers.Length > 0)
                         {
                             // The first account becomes the default selection. If the list is null
-                            // or empty, selectedTaxnumber keeps whatever value it held before this
-                            // call.
+                            // or empty, selectedTaxnumber stays empty, as it was cleared above for
+                            // this sign-in.
                             selectedTaxnumber = taxnumberOfCustomers[0];
                         }
                     }
