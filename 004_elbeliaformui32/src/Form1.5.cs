@@ -87,6 +87,7 @@ namespace elbelia.form.ui32
                 {
                     // The calendar starts on the cell's current date. The cell value must be a
                     // DateTime, or this cast throws.
+                    MonthCalendar.MinDate = DateTimePicker.MinimumDateTime;
                     MonthCalendar.SetDate((DateTime)lastActivationDateCell.Value);
                     // Dates before today cannot be picked, so a new activation date is never in
                     // the past.
