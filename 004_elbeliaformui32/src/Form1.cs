@@ -513,13 +513,21 @@ namespace elbelia.form.ui32
         {
             logger.Trace(Logging.logPattern, "T", "", "XADesSign started");
 
-            // Signing needs the certificate list, so this waits without limit until some load
-            // reaches state 2. If no load is ever started, or every load ends in state 0, this
-            // call never returns.
+            // Signing needs the certificate list, so this waits until some load reaches state 2.
+            // When no load is running it starts one, and if that load fails its result is
+            // returned.
             if (status != 2)
             {
                 logger.Info(Logging.logPattern, "T", "", "certificates not loaded. waiting for loading to be completed somewhere else.");
-                while (status != 2) { Thread.Sleep(1000); }
+                while (status != 2)
+                {
+                    if (status == 0)
+                    {
+                        var loadResult = loadCertificateInfos();
+                        if (status == 0) return loadResult;
+                    }
+                    else Thread.Sleep(1000);
+                }
             }
 
             result result;
@@ -577,11 +585,19 @@ namespace elbelia.form.ui32
         {
             logger.Trace(Logging.logPattern, "T", "", "verifySignedXML started");
 
-            // Waits for loading exactly like XADesSign and with the same unbounded wait.
+            // Waits for loading exactly like XADesSign.
             if (status != 2)
             {
                 logger.Info(Logging.logPattern, "T", "", "certificates not loaded. waiting for loading to be completed somewhere else.");
-                while (status != 2) { Thread.Sleep(1000); }
+                while (status != 2)
+                {
+                    if (status == 0)
+                    {
+                        var loadResult = loadCertificateInfos();
+                        if (status == 0) return loadResult;
+                    }
+                    else Thread.Sleep(1000);
+                }
             }
 
             result result = new result();
