@@ -76,7 +76,7 @@ namespace elbelia.form.ui32
             ManagementBaseObject parameter = (ManagementBaseObject)e.NewEvent["TargetInstance"];
             if (parameter != null)
             {
-                string parameterDescription = parameter["Description"].ToString();
+                string parameterDescription = parameter["Description"]?.ToString() ?? "";
                 if (parameterDescription.Contains("Smart"))
                 {
                     logger.Info(minoDor.Logging.logPattern, @"T", @"", @"Smard Card Device attached:");
@@ -103,7 +103,7 @@ namespace elbelia.form.ui32
             ManagementBaseObject parameter = (ManagementBaseObject)e.NewEvent["TargetInstance"];
             if (parameter != null)
             {
-                string parameterDescription = parameter["Description"].ToString();
+                string parameterDescription = parameter["Description"]?.ToString() ?? "";
 
                 if (parameterDescription.Contains("Smart"))
                 {
