@@ -2697,7 +2697,10 @@ namespace minoDor
                     // UseDefaultCredentials to true replaces the configured login.
                     if (!String.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings["UseDefaultCredentials"]))
                     {
-                        smtp.UseDefaultCredentials = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["UseDefaultCredentials"]);
+                        if (Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["UseDefaultCredentials"]))
+                        {
+                            smtp.UseDefaultCredentials = true;
+                        }
                     }
 
                     smtp.Send(mailMessage);
