@@ -399,20 +399,24 @@ namespace ralvoNor.transactions
                             return res;
                         }
 
-                        // Sign..
-                        signature.sign(signer);
+                        try
+                        {
+                            // Sign..
+                            signature.sign(signer);
 
-                        // The time is read after sign and before the XAdES-T upgrade, so it is the
-                        // signature's own signing time and not the timestamp token's time.
-                        timestamp = signature.SigningTime;
+                            // The time is read after sign and before the XAdES-T upgrade, so it is the
+                            // signature's own signing time and not the timestamp token's time.
+                            timestamp = signature.SigningTime;
 
-                        // Getting the timestamp depends on the timestamp settings in the sign
-                        // config; a failure here is reported as a general signing error.
-                        signature.upgradeToXAdES_T();
-
-
-                        result.logout();
-                        result.closeSession();
+                            // Getting the timestamp depends on the timestamp settings in the sign
+                            // config; a failure here is reported as a general signing error.
+                            signature.upgradeToXAdES_T();
+                        }
+                        finally
+                        {
+                            result.logout();
+                            result.closeSession();
+                        }
 
                         res.returnedValue = myXML;
 
@@ -610,11 +614,16 @@ namespace ralvoNor.transactions
                             return res;
                         }
 
-                        // Sign..
-                        signature.sign(signer);
-
-                        result.logout();
-                        result.closeSession();
+                        try
+                        {
+                            // Sign..
+                            signature.sign(signer);
+                        }
+                        finally
+                        {
+                            result.logout();
+                            result.closeSession();
+                        }
 
                         res.returnedValue = myXML;
 
@@ -769,14 +778,20 @@ namespace ralvoNor.transactions
                     }
 
                     // A login failure here does not clear the stored PIN; it lands in the outer
-                    // catch with the session still open.
-                    result.login(certificateSource.pin);
-                    BaseSigner signer = result.getSigner(certificateSource.certificate, certificateSource.algorithm);
+                    // catch after the session is closed.
+                    try
+                    {
+                        result.login(certificateSource.pin);
+                        BaseSigner signer = result.getSigner(certificateSource.certificate, certificateSource.algorithm);
 
-                    signature.sign(signer);
+                        signature.sign(signer);
 
-                    result.logout();
-                    result.closeSession();
+                        result.logout();
+                    }
+                    finally
+                    {
+                        result.closeSession();
+                    }
                     result = null;
 
                     // The file is deleted early on success; the finally block only deletes it if
