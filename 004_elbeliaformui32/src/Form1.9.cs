@@ -16,13 +16,16 @@ namespace elbelia.form.ui32
         private void RefreshContractUI(bool externalwaitscope = false)
         {
             // A null contracts binds a null data source, which clears the grid.
-            dgviewContracts.DataSource = contracts?.Select((dynamic t) => new
+            lock (contractlocker)
             {
-                customer_taxnumber = t.customer_taxnumber,
-                filename = t.filename,
-                statusdesc = t.statusdesc,
-                customercontractid = t.customercontractid
-            }).ToArray();
+                dgviewContracts.DataSource = contracts?.Select((dynamic t) => new
+                {
+                    customer_taxnumber = t.customer_taxnumber,
+                    filename = t.filename,
+                    statusdesc = t.statusdesc,
+                    customercontractid = t.customercontractid
+                }).ToArray();
+            }
             if (contracts == null || contracts.Count() == 0)
             {
                 setTabControlsAccessibility(true, 14);

@@ -133,7 +133,7 @@ namespace elbelia.form.ui32
                         });
                     }
                     if (dgviewContracts.InvokeRequired)
-                        dgviewContracts.Invoke(new MethodInvoker(() => { RefreshContractUI(externalwaitscope); }));
+                        dgviewContracts.BeginInvoke(new MethodInvoker(() => { RefreshContractUI(externalwaitscope); }));
                     else
                         RefreshContractUI(externalwaitscope);
                 }
@@ -154,6 +154,11 @@ namespace elbelia.form.ui32
 
         private void showContractError(string message)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(() => showContractError(message)));
+                return;
+            }
             Cursor.Current = Cursors.Default;
             Append(message);
             Tools.logError(logger, message, 0);
