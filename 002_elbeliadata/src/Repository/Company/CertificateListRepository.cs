@@ -106,6 +106,11 @@ namespace elbelia.data.Repository.Company
                         break;
                 }
             }
+            if (l1.Count == 0)
+            {
+                l1.Add("ownername ASC");
+                l1.Add("validstart_date ASC");
+            }
             return string.Join(",", l1.ToArray());
         }
 

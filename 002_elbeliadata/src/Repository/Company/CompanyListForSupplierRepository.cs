@@ -79,6 +79,8 @@ namespace elbelia.data.Repository.Company
                 }
             }
 
+            if (temp.Count == 0)
+                temp.Add("name ASC");
             return string.Join(",", temp.ToArray());
         }
 

@@ -104,6 +104,8 @@ namespace elbelia.data.Repository.Company
             }
 
 
+            if (orderby.Count == 0)
+                orderby.Add("name ASC");
             return string.Join(",", orderby.ToArray());
         }
 

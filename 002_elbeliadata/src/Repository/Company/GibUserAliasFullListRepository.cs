@@ -75,6 +75,8 @@ namespace elbelia.data.Repository.Company
                         orderBys.Add(sortExpression.Replace("GibAliasTime", "aliastime")); break;
                 }
             }
+            if (orderBys.Count == 0)
+                orderBys.Add("identifier ASC");
             return string.Join(",", orderBys.ToArray());
         }
 

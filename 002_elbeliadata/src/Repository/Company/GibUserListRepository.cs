@@ -74,6 +74,8 @@ namespace elbelia.data.Repository.Company
                         break;
                 }
             }
+            if (sortList.Count == 0)
+                sortList.Add("identifier ASC");
             return string.Join(",", sortList.ToArray());
         }
 

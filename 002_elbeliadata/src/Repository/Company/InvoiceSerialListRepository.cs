@@ -60,6 +60,13 @@ namespace elbelia.data.Repository.Company
                 if (expr == "LastSerialUsed ASC" || expr == "LastSerialUsed DESC")
                     orderStr.Add(expr.Replace("LastSerialUsed", "lastserial"));
             }
+            if (orderStr.Count == 0)
+            {
+                orderStr.Add("company_name ASC");
+                orderStr.Add("year ASC");
+                orderStr.Add("erp_name_version ASC");
+                orderStr.Add("seri ASC");
+            }
             String tmpS = String.Join(",", orderStr.ToArray());
             return tmpS;
 

@@ -88,6 +88,8 @@ namespace elbelia.data.Repository.Company
                     default: continue;
                 }
             }
+            if (orderByExpressions.Count == 0)
+                orderByExpressions.Add("name ASC");
             return string.Join(",", orderByExpressions.ToArray());
         }
 

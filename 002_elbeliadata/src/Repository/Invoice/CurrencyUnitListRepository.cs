@@ -56,6 +56,8 @@ namespace elbelia.data.Repository.Invoice
                 }
             }
             // ["CurrencyUnitDesc DESC","CurrencyUnitCode ASC"] becomes "desc DESC,code ASC".
+            if (order.Count == 0)
+                order.Add("code ASC");
             return string.Join(",", order.ToArray());
         }
 

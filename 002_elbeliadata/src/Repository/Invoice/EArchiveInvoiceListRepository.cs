@@ -114,6 +114,12 @@ namespace elbelia.data.Repository.Invoice
             }
             // Columns are joined as a dynamic ORDER BY in the order given, e.g. "invoiceyear
             // DESC,invoicemonth ASC,company_id ASC" for the defaults.
+            if (orderby.Count == 0)
+            {
+                orderby.Add("invoiceyear DESC");
+                orderby.Add("invoicemonth ASC");
+                orderby.Add("company_id ASC");
+            }
             return String.Join(",", orderby.ToArray());
         }
 

@@ -93,6 +93,8 @@ namespace elbelia.data.Repository.Invoice
 				}
 			}
 
+			if (orderByItems.Count == 0)
+				orderByItems.Add("cust_supp_desc ASC");
 			return string.Join(",", orderByItems.ToArray());
 		}
 

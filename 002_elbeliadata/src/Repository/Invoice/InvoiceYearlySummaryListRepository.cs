@@ -83,6 +83,8 @@ namespace elbelia.data.Repository.Invoice
                 }
             }
 
+            if (orderByItems.Count == 0)
+                orderByItems.Add("company_id ASC");
             return string.Join(",", orderByItems.ToArray());
         }
 

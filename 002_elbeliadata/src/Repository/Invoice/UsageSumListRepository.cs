@@ -83,6 +83,12 @@ namespace elbelia.data.Repository.Invoice
                 }
             }
 
+            if (orderByItems.Count == 0)
+            {
+                orderByItems.Add("invoice_year DESC");
+                orderByItems.Add("invoice_month ASC");
+                orderByItems.Add("company_desc ASC");
+            }
             return string.Join(",", orderByItems.ToArray());
         }
 

@@ -63,6 +63,8 @@ namespace elbelia.data.Repository.Sales
                         break;
                 }
             }
+            if (sortExpressions2.Count == 0)
+                sortExpressions2.Add("title ASC");
             return string.Join(",", sortExpressions2.ToArray());
         }
 

@@ -69,6 +69,11 @@ namespace elbelia.data.Repository.User
                         orderByExpressions.Add(sortExpression.Replace("IsActive", "active_flag"));
                         break;
                 }
+            if (orderByExpressions.Count == 0)
+            {
+                orderByExpressions.Add("roletype_id ASC");
+                orderByExpressions.Add("name DESC");
+            }
             return string.Join(",", orderByExpressions.ToArray());
         }
 

@@ -110,6 +110,11 @@ namespace elbelia.data.Repository.User
                         break;
                 }
             }
+            if (orderByExpressions.Count == 0)
+            {
+                orderByExpressions.Add("roletype_id ASC");
+                orderByExpressions.Add("title ASC");
+            }
             return string.Join(",", orderByExpressions.ToArray());
         }
 

@@ -66,6 +66,8 @@ namespace elbelia.data.Repository.User
                 }
             }
 
+            if (orderByExpressions.Count == 0)
+                orderByExpressions.Add("name ASC");
             return string.Join(",", orderByExpressions.ToArray());
         }
 

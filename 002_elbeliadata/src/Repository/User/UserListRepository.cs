@@ -138,6 +138,8 @@ namespace elbelia.data.Repository.User
                         break;
                 }
             }
+            if (sortList.Count == 0)
+                sortList.Add("title ASC");
             return string.Join(",", sortList.ToArray());
         }
 
