@@ -37,7 +37,7 @@ namespace elbelia.data.Repository.Invoice
             List<invoicesyearlysummaryview> result = EFaturaContext.Database.SqlQuery<invoicesyearlysummaryview>(sql).ToList();
             totalCount = result.Count;
 
-            return DataToEntities(result);
+            return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());
 
 
 
