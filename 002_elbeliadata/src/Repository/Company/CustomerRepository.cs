@@ -173,12 +173,12 @@ namespace elbelia.data.Repository.Company
                 return DataOperation.NotFound;
             else
             {
-                var id = EFaturaContext.company.Where(t => t.name == updatedEntityClass.CompanyName
+                var id = EFaturaContext.company.Where(t => t.dbid != updatedEntityClass.Id && (t.name == updatedEntityClass.CompanyName
                                                               || t.vergi_no == updatedEntityClass.TaxNumber &&
                                                               t.gibalias == updatedEntityClass.GIBReceiverAlias
                                                               || t.vergi_no == updatedEntityClass.TaxNumber &&
                                                               t.gibaliasgb ==
-                                                              updatedEntityClass.GIBSenderAlias).Select(t => t.dbid).FirstOrDefault();
+                                                              updatedEntityClass.GIBSenderAlias)).Select(t => t.dbid).FirstOrDefault();
 
                 if (id > 0)
                 {
