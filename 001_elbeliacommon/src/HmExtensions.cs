@@ -63,11 +63,11 @@ namespace elbelia.common
         }
 
         /// <summary>
-        /// Replaces whole words only, case-insensitively.
+        /// Replaces whole words only, case-insensitively; a null string stays null.
         /// </summary>
         public static string ReplaceWCI(this string value, string oldWord, string newWord)
         {
-            return Regex.Replace(value, @"\b" + Regex.Escape(oldWord) + @"\b", newWord.Replace("$", "$$"), RegexOptions.IgnoreCase);
+            return value == null ? null : Regex.Replace(value, @"\b" + Regex.Escape(oldWord) + @"\b", newWord.Replace("$", "$$"), RegexOptions.IgnoreCase);
         }
     }
 }
