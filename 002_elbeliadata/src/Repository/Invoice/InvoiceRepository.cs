@@ -195,6 +195,7 @@ namespace elbelia.data.Repository.Invoice
                             catch (Exception x)
                             {
                                 dbTransaction.Dispose();
+                                foreach (var entry in EFaturaContext.ChangeTracker.Entries().Where(e => e.State == EntityState.Modified).ToList()) entry.State = EntityState.Unchanged;
 
                                 string msg = x.Message;
                                 response.remark += string.Format("error ({0})", msg);
@@ -221,6 +222,7 @@ namespace elbelia.data.Repository.Invoice
                             catch (Exception x)
                             {
                                 dbTransaction.Dispose();
+                                foreach (var entry in EFaturaContext.ChangeTracker.Entries().Where(e => e.State == EntityState.Modified).ToList()) entry.State = EntityState.Unchanged;
 
                                 string msg = x.Message;
                                 response.remark += string.Format("error ({0})", msg);
