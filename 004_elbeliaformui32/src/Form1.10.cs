@@ -68,28 +68,22 @@ namespace elbelia.form.ui32
                 }
                 catch (FaultException<ERPFaturaFaultType> e)
                 {
-                    // The cursor is reset and the form repainted before the modal box so the wait
-                    // cursor does not stay visible behind the message.
-                    var _message = e.Detail.errordesc;
-                    ShowOrderError(_message);
+                    ShowOrderError(e.Detail.errordesc);
                     return;
                 }
                 catch (CommunicationObjectFaultedException e)
                 {
-                    var _message = "Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")";
-                    ShowOrderError(_message);
+                    ShowOrderError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
                     return;
                 }
                 catch (FaultException e)
                 {
-                    var _message = "Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")";
-                    ShowOrderError(_message);
+                    ShowOrderError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
                     return;
                 }
                 catch (Exception e)
                 {
-                    var _message = "Lokal bilgisayarda hata oluştu: " + e.Message;
-                    ShowOrderError(_message);
+                    ShowOrderError("Lokal bilgisayarda hata oluştu: " + e.Message);
                     return;
                 }
             }
@@ -102,6 +96,8 @@ namespace elbelia.form.ui32
                 BeginInvoke(new MethodInvoker(() => ShowOrderError(message)));
                 return;
             }
+            // The cursor is reset and the form repainted before the modal box so the wait cursor
+            // does not stay visible behind the message.
             Cursor.Current = Cursors.Default;
             this.Refresh();
             Append(message);
