@@ -49,7 +49,7 @@ namespace elbelia.form.ui32
                 setTabControlsAccessibility(!hasPendingContracts, 12);
                 if (hasPendingContracts)
                 {
-                    setTabControlsAccessibility(true, 2);
+                    setTabControlsAccessibility(true, (int)tabselection.ContractTab);
                     tabcontrol.SelectTab(tabcontracts);
                 }
                 if (!externalwaitscope)

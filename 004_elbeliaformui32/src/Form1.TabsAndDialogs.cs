@@ -48,7 +48,7 @@ namespace elbelia.form.ui32
         /// </summary>
         private void setTabControlsAccessibility(bool enabled, int tabs = 14)
         {
-            if ((tabs & 8) > 0)
+            if ((tabs & (int)tabselection.GibTabs) > 0)
             {
                 this.tabpagecancelarchive.Enabled = this.tabpagegibaccounts.Enabled = enabled;
                 this.tabpageprocessarchive.Enabled = enabled;
@@ -79,13 +79,13 @@ namespace elbelia.form.ui32
                 this.tabpagecancelesigorta.Enabled = enabled;
             }
 
-            if ((tabs & 4) > 0)
+            if ((tabs & (int)tabselection.OrderTab) > 0)
             {
                 this.taborders.Enabled = enabled;
                 dgviewEnabled(this.dgviewOrderProducts, enabled);
             }
             
-            if ((tabs & 2) > 0)
+            if ((tabs & (int)tabselection.ContractTab) > 0)
             {
                 dgviewEnabled(this.dgviewContracts, enabled);
             }
