@@ -11,5 +11,5 @@ mono stubs/ESignApi/bin/Debug/net48/ESignApi.exe < /dev/null &
 esignapi=$!
 trap 'kill $service $esignapi 2>/dev/null' EXIT
 sleep 3
-cd 004_elbeliaformui32/bin/Debug/net48
+cd elbelia.form.ui32/bin/Debug/net48
 mono elbelia.form.ui32.exe

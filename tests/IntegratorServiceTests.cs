@@ -85,7 +85,7 @@ namespace elbelia.tests
             Assert.False(string.IsNullOrEmpty(signature.GetAttribute("Id")));
             Assert.Equal(20, AccountStatus(client, ES.GibAccountRequestType.EInvoice, 1));
 
-            // Counter-signed as the program does it: 006's PFX signer with 123456_deneme.pfx (1234567890).
+            // Counter-signed as the program does it: ralvoNor's PFX signer with 123456_deneme.pfx (1234567890).
             var signer = new CounterSigner();
 
             var noCounterSignature = client.putCustomerSignedProcessXml(ES.GibAccountRequestType.EInvoice, 1, Encoding.UTF8.GetBytes(xml));
@@ -197,7 +197,7 @@ namespace elbelia.tests
         }
 
         /// <summary>
-        /// 006's signer (HMECertificatePresenter with HMPfxManager) loaded as Form1 loads it, with
+        /// ralvoNor's signer (HMECertificatePresenter with HMPfxManager) loaded as Form1 loads it, with
         /// the signing settings SigningTests uses, so its PFX folder holds only 123456_deneme.pfx.
         /// </summary>
         sealed class CounterSigner

@@ -2,7 +2,7 @@ namespace elbelia.common.Enums
 {
     /// <summary>
     /// The incoming invoice states of the data layer. The shared ones carry the values of the
-    /// GIBIncomingInvoiceStatus in 005's Globals (5, 13, 14, 15); IncomingReceived, an invoice that
+    /// GIBIncomingInvoiceStatus in minoDor's Globals (5, 13, 14, 15); IncomingReceived, an invoice that
     /// needs no answer, takes 16.
     /// </summary>
     public enum GIBIncominglInvoiceStatus
