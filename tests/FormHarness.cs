@@ -64,7 +64,7 @@ namespace elbelia.tests
             return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
-        public string Log { get { return Ui(() => Get<TextBox>("textBox1").Text); } }
+        public string Log { get { return Ui(() => Get<TextBox>("txtlog").Text); } }
 
         /// <summary>
         /// Presses the button and answers each dialog it opens with the next answer, until the

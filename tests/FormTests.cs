@@ -194,7 +194,7 @@ namespace elbelia.tests
         {
             LoggedIn();
             Assert.True(Pick("cmbprocessarchives", "Deneme Yazılım A.Ş. (1234567890,urn:mail:defaultpk"));
-            h.Ui(() => h.Get<TextBox>("label6").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/IntegratorService/contracts/sozlesme1.pdf"));
+            h.Ui(() => h.Get<TextBox>("txtpdfpath").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/IntegratorService/contracts/sozlesme1.pdf"));
             Assert.Contains("Edefter Açılış talebine onay verdiğiniz için teşekkür ederiz", Assert.Single(h.Click("btnconfirmprocessarchive", DialogResult.OK)));
         }
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using elbelia.common;
+using GIBAccountStatus = elbelia.common.Enums.GIBAccountStatus;
 using elbelia.form.ui32.ERPFaturaService;
 
 namespace elbelia.form.ui32
@@ -300,7 +301,7 @@ namespace elbelia.form.ui32
                                 // A status strictly between 20 and 1070 counts as an account still
                                 // open. If any such record exists for the current tax number, the
                                 // change is refused.
-                                bool hasCloseAccount = companylist.Any(t => t.vergi_no == customerTaxnumberInCustomers && (t.gibstatus > 20 && t.gibstatus < 1070 || t.earchivestatus > 20 && t.earchivestatus < 1070 || t.edespatchstatus > 20 && t.edespatchstatus < 1070 || t.esevoucherstatus > 20 && t.esevoucherstatus < 1070 || t.epreceiptstatus > 20 && t.epreceiptstatus < 1070 || t.eticketstatus > 20 && t.eticketstatus < 1070 || t.edovizsstatus > 20 && t.edovizsstatus < 1070 || t.edovizsstatus > 20 && t.edovizsstatus < 1070 || t.eadisyonsstatus > 20 && t.eadisyonsstatus < 1070 || t.sigortastatus > 20 && t.sigortastatus < 1070));
+                                bool hasCloseAccount = companylist.Any(t => t.vergi_no == customerTaxnumberInCustomers && (t.gibstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.gibstatus < (int)GIBAccountStatus.Deactivated || t.earchivestatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.earchivestatus < (int)GIBAccountStatus.Deactivated || t.edespatchstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.edespatchstatus < (int)GIBAccountStatus.Deactivated || t.esevoucherstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.esevoucherstatus < (int)GIBAccountStatus.Deactivated || t.epreceiptstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.epreceiptstatus < (int)GIBAccountStatus.Deactivated || t.eticketstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.eticketstatus < (int)GIBAccountStatus.Deactivated || t.edovizsstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.edovizsstatus < (int)GIBAccountStatus.Deactivated || t.edovizsstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.edovizsstatus < (int)GIBAccountStatus.Deactivated || t.eadisyonsstatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.eadisyonsstatus < (int)GIBAccountStatus.Deactivated || t.sigortastatus > (int)GIBAccountStatus.ActivateRequestCustomerSigning && t.sigortastatus < (int)GIBAccountStatus.Deactivated));
                                 if (hasCloseAccount)
                                 {
                                     msg = "GİB'de kapanmamış hesapları tespit edildi. Tüm hesapları kapatılmadan vergi numarası değişikliği yapılamaz";

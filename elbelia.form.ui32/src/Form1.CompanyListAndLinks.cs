@@ -129,7 +129,7 @@ namespace elbelia.form.ui32
             }
         }
 
-        private void label4_Click(object sender, EventArgs e)
+        private void btnselectpdf_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
@@ -138,7 +138,7 @@ namespace elbelia.form.ui32
             // If the dialog is cancelled, FileName stays empty and the label is cleared.
             openFileDialog1.ShowDialog(); // Pencereyi açar
             string openFilePath = openFileDialog1.FileName; // Dosyanın yolunu openfilepath e atar
-            label6.Text = openFilePath;
+            txtpdfpath.Text = openFilePath;
         }
 
         private void btnGibWeb_Click(object sender, EventArgs e)
@@ -150,14 +150,14 @@ namespace elbelia.form.ui32
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnpdfsign_Click(object sender, EventArgs e)
         {
             // Only contracts with status up to 10 and some content are signed. With none, nothing
             // happens and no PIN prompt appears.
-            var certificates = contracts.Where(t => t.status <= 10 && t.content != null).ToArray();
-            dynamic selectedCertificat =  cmbcontractcertificates.SelectedItem;
+            var pendingContracts = contracts.Where(t => t.status <= (int)CustomerContractStatus.SignedByIntegrator && t.content != null).ToArray();
+            dynamic selectedCertificate =  cmbcontractcertificates.SelectedItem;
 
-            foreach (var cert in certificates)
+            foreach (var contract in pendingContracts)
             {
                 string certPin = txtcontractpin.Text;
                 // The PIN is checked on each pass, and break stops signing for all remaining
@@ -179,13 +179,13 @@ namespace elbelia.form.ui32
                     MessageBox.Show("İmza sertifikası okunurken hata oluştu.");
                     break;
                 }
-                byte[] certPdfData = (byte[])cert.content;
+                byte[] contractPdf = (byte[])contract.content;
 
-                var pdfSignerResult = pdfSign(certPdfData, selectedCertificat);
+                var pdfSignerResult = pdfSign(contractPdf, selectedCertificate);
             }
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkwebsigningtool_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
             Process p = new Process();
@@ -195,7 +195,7 @@ namespace elbelia.form.ui32
             p.Start();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btntestsign_Click(object sender, EventArgs e)
         {
 
 

@@ -1,5 +1,6 @@
 using elbelia.form.ui32.ERPFaturaService;
 using elbelia.common;
+using elbelia.common.Enums;
 using Microsoft.Win32;
 using NLog;
 using System;
@@ -23,7 +24,7 @@ namespace elbelia.form.ui32
             // The array is a snapshot, so later GetContracts calls do not change the set this loop
             // walks.
             var sex = contracts
-                .Where(t => t.status <= 10 && t.content != null)
+                .Where(t => t.status <= (int)CustomerContractStatus.SignedByIntegrator && t.content != null)
                 .ToArray();
             // Nothing signable means the contracts are wet-signed, so the user is sent to signing
             // on the portal instead.

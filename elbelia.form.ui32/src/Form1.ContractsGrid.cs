@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using elbelia.common;
+using elbelia.common.Enums;
 using NLog;
 
 namespace elbelia.form.ui32
@@ -41,7 +42,7 @@ namespace elbelia.form.ui32
                 // contract is pending.
                 btnsign.Enabled = true;
                 // A status of 10 or less counts as still needing a signature.
-                bool hasPendingContracts = contracts.Any((dynamic t) => (int)t.status <= 10);
+                bool hasPendingContracts = contracts.Any((dynamic t) => (int)t.status <= (int)CustomerContractStatus.SignedByIntegrator);
                 TextBox pinTextBox = txtcontractpin;
                 Button signButton = btnsign;
                 bool pinEnabled = (pictureBoxContractPin.Enabled = hasPendingContracts);

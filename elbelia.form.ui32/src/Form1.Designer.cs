@@ -220,8 +220,8 @@ namespace elbelia.form.ui32
             this.label7 = new System.Windows.Forms.Label();
             this.cmbprocessarchives = new System.Windows.Forms.ComboBox();
             this.btnprocessarchiverefresh = new System.Windows.Forms.Button();
-            this.label4 = new System.Windows.Forms.Button();
-            this.label6 = new System.Windows.Forms.TextBox();
+            this.btnselectpdf = new System.Windows.Forms.Button();
+            this.txtpdfpath = new System.Windows.Forms.TextBox();
             this.btnconfirmprocessarchive = new System.Windows.Forms.Button();
             this.tabpagecancelarchive = new System.Windows.Forms.TabPage();
             this.label10 = new System.Windows.Forms.Label();
@@ -243,11 +243,11 @@ namespace elbelia.form.ui32
             this.pictureBoxContractPin = new System.Windows.Forms.PictureBox();
             this.btnsign = new System.Windows.Forms.Button();
             this.btndownload = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnpdfsign = new System.Windows.Forms.Button();
+            this.btntestsign = new System.Windows.Forms.Button();
             this.chAlternatif = new System.Windows.Forms.CheckBox();
             this.label68 = new System.Windows.Forms.Label();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.linkwebsigningtool = new System.Windows.Forms.LinkLabel();
             this.label69 = new System.Windows.Forms.Label();
             this.dgviewContracts = new System.Windows.Forms.DataGridView();
             this.taborders = new System.Windows.Forms.TabPage();
@@ -259,7 +259,7 @@ namespace elbelia.form.ui32
             this.btnaliasgetir = new System.Windows.Forms.Button();
             this.textLog = new System.Windows.Forms.TextBox();
             this.tabpagelog = new System.Windows.Forms.TabPage();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtlog = new System.Windows.Forms.TextBox();
             this.tabpageexit = new System.Windows.Forms.TabPage();
             this.lbllogout = new System.Windows.Forms.Label();
             this.customercontractid = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -2467,8 +2467,8 @@ namespace elbelia.form.ui32
             this.tabpageprocessarchive.Controls.Add(this.label7);
             this.tabpageprocessarchive.Controls.Add(this.cmbprocessarchives);
             this.tabpageprocessarchive.Controls.Add(this.btnprocessarchiverefresh);
-            this.tabpageprocessarchive.Controls.Add(this.label4);
-            this.tabpageprocessarchive.Controls.Add(this.label6);
+            this.tabpageprocessarchive.Controls.Add(this.btnselectpdf);
+            this.tabpageprocessarchive.Controls.Add(this.txtpdfpath);
             this.tabpageprocessarchive.Controls.Add(this.btnconfirmprocessarchive);
             this.tabpageprocessarchive.Location = new System.Drawing.Point(4, 58);
             this.tabpageprocessarchive.Name = "tabpageprocessarchive";
@@ -2506,23 +2506,23 @@ namespace elbelia.form.ui32
             this.btnprocessarchiverefresh.UseVisualStyleBackColor = true;
             this.btnprocessarchiverefresh.Click += new System.EventHandler(this.btnprocessarchiverefresh_Click);
             // 
-            // label4
+            // btnselectpdf
             // 
-            this.label4.Location = new System.Drawing.Point(20, 53);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(110, 24);
-            this.label4.TabIndex = 3;
-            this.label4.Text = "PDF seç...";
-            this.label4.UseVisualStyleBackColor = true;
-            this.label4.Click += new System.EventHandler(this.label4_Click);
+            this.btnselectpdf.Location = new System.Drawing.Point(20, 53);
+            this.btnselectpdf.Name = "btnselectpdf";
+            this.btnselectpdf.Size = new System.Drawing.Size(110, 24);
+            this.btnselectpdf.TabIndex = 3;
+            this.btnselectpdf.Text = "PDF seç...";
+            this.btnselectpdf.UseVisualStyleBackColor = true;
+            this.btnselectpdf.Click += new System.EventHandler(this.btnselectpdf_Click);
             // 
-            // label6
+            // txtpdfpath
             // 
-            this.label6.Location = new System.Drawing.Point(140, 55);
-            this.label6.Name = "label6";
-            this.label6.ReadOnly = true;
-            this.label6.Size = new System.Drawing.Size(450, 20);
-            this.label6.TabIndex = 4;
+            this.txtpdfpath.Location = new System.Drawing.Point(140, 55);
+            this.txtpdfpath.Name = "txtpdfpath";
+            this.txtpdfpath.ReadOnly = true;
+            this.txtpdfpath.Size = new System.Drawing.Size(450, 20);
+            this.txtpdfpath.TabIndex = 4;
             // 
             // btnconfirmprocessarchive
             // 
@@ -2637,11 +2637,11 @@ namespace elbelia.form.ui32
             this.tabcontracts.Controls.Add(this.pictureBoxContractPin);
             this.tabcontracts.Controls.Add(this.btnsign);
             this.tabcontracts.Controls.Add(this.btndownload);
-            this.tabcontracts.Controls.Add(this.button1);
-            this.tabcontracts.Controls.Add(this.button2);
+            this.tabcontracts.Controls.Add(this.btnpdfsign);
+            this.tabcontracts.Controls.Add(this.btntestsign);
             this.tabcontracts.Controls.Add(this.chAlternatif);
             this.tabcontracts.Controls.Add(this.label68);
-            this.tabcontracts.Controls.Add(this.linkLabel1);
+            this.tabcontracts.Controls.Add(this.linkwebsigningtool);
             this.tabcontracts.Controls.Add(this.label69);
             this.tabcontracts.Controls.Add(this.dgviewContracts);
             this.tabcontracts.Location = new System.Drawing.Point(4, 58);
@@ -2749,26 +2749,26 @@ namespace elbelia.form.ui32
             this.btndownload.UseVisualStyleBackColor = true;
             this.btndownload.Click += new System.EventHandler(this.btndownload_Click);
             // 
-            // button1
+            // btnpdfsign
             // 
-            this.button1.Location = new System.Drawing.Point(460, 125);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(130, 28);
-            this.button1.TabIndex = 10;
-            this.button1.Text = "PDF olarak imzala";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnpdfsign.Location = new System.Drawing.Point(460, 125);
+            this.btnpdfsign.Name = "btnpdfsign";
+            this.btnpdfsign.Size = new System.Drawing.Size(130, 28);
+            this.btnpdfsign.TabIndex = 10;
+            this.btnpdfsign.Text = "PDF olarak imzala";
+            this.btnpdfsign.UseVisualStyleBackColor = true;
+            this.btnpdfsign.Click += new System.EventHandler(this.btnpdfsign_Click);
             // 
-            // button2
+            // btntestsign
             // 
-            this.button2.Location = new System.Drawing.Point(600, 125);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(100, 28);
-            this.button2.TabIndex = 11;
-            this.button2.Text = "Test imza";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Visible = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btntestsign.Location = new System.Drawing.Point(600, 125);
+            this.btntestsign.Name = "btntestsign";
+            this.btntestsign.Size = new System.Drawing.Size(100, 28);
+            this.btntestsign.TabIndex = 11;
+            this.btntestsign.Text = "Test imza";
+            this.btntestsign.UseVisualStyleBackColor = true;
+            this.btntestsign.Visible = false;
+            this.btntestsign.Click += new System.EventHandler(this.btntestsign_Click);
             // 
             // chAlternatif
             // 
@@ -2789,16 +2789,16 @@ namespace elbelia.form.ui32
             this.label68.TabIndex = 13;
             this.label68.Text = "Web imzalama aracı:";
             // 
-            // linkLabel1
+            // linkwebsigningtool
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(440, 163);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(120, 13);
-            this.linkLabel1.TabIndex = 14;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "webimzalama.zip indir";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkwebsigningtool.AutoSize = true;
+            this.linkwebsigningtool.Location = new System.Drawing.Point(440, 163);
+            this.linkwebsigningtool.Name = "linkwebsigningtool";
+            this.linkwebsigningtool.Size = new System.Drawing.Size(120, 13);
+            this.linkwebsigningtool.TabIndex = 14;
+            this.linkwebsigningtool.TabStop = true;
+            this.linkwebsigningtool.Text = "webimzalama.zip indir";
+            this.linkwebsigningtool.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkwebsigningtool_LinkClicked);
             // 
             // label69
             // 
@@ -3008,7 +3008,7 @@ namespace elbelia.form.ui32
             // 
             // tabpagelog
             // 
-            this.tabpagelog.Controls.Add(this.textBox1);
+            this.tabpagelog.Controls.Add(this.txtlog);
             this.tabpagelog.Location = new System.Drawing.Point(4, 58);
             this.tabpagelog.Name = "tabpagelog";
             this.tabpagelog.Padding = new System.Windows.Forms.Padding(3);
@@ -3017,17 +3017,17 @@ namespace elbelia.form.ui32
             this.tabpagelog.Text = "Log";
             this.tabpagelog.UseVisualStyleBackColor = true;
             // 
-            // textBox1
+            // txtlog
             // 
-            this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textBox1.Location = new System.Drawing.Point(3, 3);
-            this.textBox1.Multiline = true;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textBox1.Size = new System.Drawing.Size(806, 492);
-            this.textBox1.TabIndex = 0;
-            this.textBox1.WordWrap = false;
+            this.txtlog.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtlog.Location = new System.Drawing.Point(3, 3);
+            this.txtlog.Multiline = true;
+            this.txtlog.Name = "txtlog";
+            this.txtlog.ReadOnly = true;
+            this.txtlog.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtlog.Size = new System.Drawing.Size(806, 492);
+            this.txtlog.TabIndex = 0;
+            this.txtlog.WordWrap = false;
             // 
             // tabpageexit
             // 

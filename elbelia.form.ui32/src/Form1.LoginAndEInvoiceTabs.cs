@@ -536,7 +536,7 @@ namespace elbelia.form.ui32
 
 
         /// <summary>
-        /// Sends the signed PDF at the path held in label6 as the customer's e-ledger opening
+        /// Sends the signed PDF at the path held in txtpdfpath as the customer's e-ledger opening
         /// approval for the chosen account.
         /// </summary>
         private void btnconfirmprocessarchive_Click(object sender, EventArgs e)
@@ -555,7 +555,7 @@ namespace elbelia.form.ui32
                 }
                 // This is only a substring test on the path text, not a check of the file
                 // contents.
-                if (!label6.Text.Contains(".pdf"))
+                if (!txtpdfpath.Text.Contains(".pdf"))
                 {
                     var ex = ".pdf uzantılı dosya seçilmeli";
                     Append(ex);
@@ -566,7 +566,7 @@ namespace elbelia.form.ui32
 
                 // The file is read before the account text is parsed, so a missing file fails here
                 // and nothing has been sent yet.
-                var reportData = File.ReadAllBytes(label6.Text);
+                var reportData = File.ReadAllBytes(txtpdfpath.Text);
 
                 Cursor.Current = Cursors.WaitCursor;
                 var selectedValue = cmbprocessarchives.Text.ToString();

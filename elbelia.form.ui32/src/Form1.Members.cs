@@ -40,18 +40,18 @@ namespace elbelia.form.ui32
         /// </summary>
         private void Append(string text)
         {
-            if (textBox1.InvokeRequired)
+            if (txtlog.InvokeRequired)
             {
-                textBox1.Invoke(new statusTextCallback(Append), text);
+                txtlog.Invoke(new statusTextCallback(Append), text);
                 return;
             }
-            var lines = textBox1.Lines.ToList();
+            var lines = txtlog.Lines.ToList();
             lines.Add(text);
             if (lines.Count > maxlinesize)
                 lines.RemoveRange(0, lines.Count - maxlinesize);
-            textBox1.Lines = lines.ToArray();
-            textBox1.SelectionStart = textBox1.TextLength;
-            textBox1.ScrollToCaret();
+            txtlog.Lines = lines.ToArray();
+            txtlog.SelectionStart = txtlog.TextLength;
+            txtlog.ScrollToCaret();
         }
 
         private void refresh_combos()

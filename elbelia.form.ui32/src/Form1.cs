@@ -75,7 +75,7 @@ namespace elbelia.form.ui32
         private TabPage tabpageexit;
         private Label lbllogout;
         private TabPage tabpagelog;
-        private TextBox textBox1;
+        private TextBox txtlog;
         private TabPage tabpagegibaccounts;
         private TextBox txtvkn;
         private Label label5;
@@ -90,7 +90,7 @@ namespace elbelia.form.ui32
         private Label label10;
         private ComboBox cmbcancelarchives;
         private TabPage tabpageprocessarchive;
-        private Button label4;
+        private Button btnselectpdf;
         private Button btnprocessarchiverefresh;
         private Button btnconfirmprocessarchive;
         private Label label7;
@@ -239,7 +239,7 @@ namespace elbelia.form.ui32
         private Label label42;
         private TextBox txtcanceledespatchaliasgb;
         private Label label43;
-        private TextBox label6;
+        private TextBox txtpdfpath;
         private TabPage tabpageprocesseticket;
         private PictureBox pictureBox1;
         private Label label44;
@@ -323,10 +323,10 @@ namespace elbelia.form.ui32
         private Button btnGibWeb;
         private Label label68;
         private Label label69;
-        private Button button1;
+        private Button btnpdfsign;
         private CheckBox chAlternatif;
-        private LinkLabel linkLabel1;
-        private Button button2;
+        private LinkLabel linkwebsigningtool;
+        private Button btntestsign;
         private TextBox textLog;
         public System.Windows.Forms.MonthCalendar MonthCalendar = new System.Windows.Forms.MonthCalendar();
 
