@@ -139,27 +139,34 @@ namespace elbelia.form.ui32
                 }
                 catch (FaultException<ERPFaturaFaultType> e)
                 {
-                    showContractError(e.Detail.errordesc);
+                    showLoadError(e.Detail.errordesc);
                 }
                 catch (CommunicationException e)
                 {
-                    showContractError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
+                    showLoadError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
                 }
                 catch (Exception e)
                 {
-                    showContractError("Lokal bilgisayarda hata oluştu: " + e.Message);
+                    showLoadError("Lokal bilgisayarda hata oluştu: " + e.Message);
                 }
             }
         }
 
-        private void showContractError(string message)
+        /// <summary>
+        /// Reports a failed contract or order load on the UI thread, whichever thread the load
+        /// runs on, without waiting there for the dialog.
+        /// </summary>
+        private void showLoadError(string message)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(() => showContractError(message)));
+                BeginInvoke(new MethodInvoker(() => showLoadError(message)));
                 return;
             }
+            // The cursor is reset and the form repainted before the modal box so the wait cursor
+            // does not stay visible behind the message.
             Cursor.Current = Cursors.Default;
+            this.Refresh();
             Append(message);
             Tools.logError(logger, message, 0);
             MessageBox.Show(message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -68,41 +68,25 @@ namespace elbelia.form.ui32
                 }
                 catch (FaultException<ERPFaturaFaultType> e)
                 {
-                    ShowOrderError(e.Detail.errordesc);
+                    showLoadError(e.Detail.errordesc);
                     return;
                 }
                 catch (CommunicationObjectFaultedException e)
                 {
-                    ShowOrderError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
+                    showLoadError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
                     return;
                 }
                 catch (FaultException e)
                 {
-                    ShowOrderError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
+                    showLoadError("Uzak bağlantıda sorun oluştu, lütfen tekrar giriş yapın (" + e.Message + ")");
                     return;
                 }
                 catch (Exception e)
                 {
-                    ShowOrderError("Lokal bilgisayarda hata oluştu: " + e.Message);
+                    showLoadError("Lokal bilgisayarda hata oluştu: " + e.Message);
                     return;
                 }
             }
-        }
-
-        private void ShowOrderError(string message)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new MethodInvoker(() => ShowOrderError(message)));
-                return;
-            }
-            // The cursor is reset and the form repainted before the modal box so the wait cursor
-            // does not stay visible behind the message.
-            Cursor.Current = Cursors.Default;
-            this.Refresh();
-            Append(message);
-            Tools.logError(logger, message, 0);
-            MessageBox.Show(message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void RefreshOrderProductsUI(bool externalwaitscope = false)
