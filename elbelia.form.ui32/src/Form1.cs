@@ -509,6 +509,24 @@ namespace elbelia.form.ui32
             return result;
         }
 
+        /// <summary>
+        /// Waits until some load reaches state 2. When no load is running it starts one; if that
+        /// load fails, its result is returned, else null once the certificates are loaded.
+        /// </summary>
+        private result waitForCertificates()
+        {
+            while (status != 2)
+            {
+                if (status == 0)
+                {
+                    var loadResult = loadCertificateInfos();
+                    if (status == 0) return loadResult;
+                }
+                else Thread.Sleep(1000);
+            }
+            return null;
+        }
+
         private result XADesSign(String xmlContentStr, String hashKey, String xpath)
         {
             logger.Trace(Logging.logPattern, "T", "", "XADesSign started");
@@ -519,15 +537,8 @@ namespace elbelia.form.ui32
             if (status != 2)
             {
                 logger.Info(Logging.logPattern, "T", "", "certificates not loaded. waiting for loading to be completed somewhere else.");
-                while (status != 2)
-                {
-                    if (status == 0)
-                    {
-                        var loadResult = loadCertificateInfos();
-                        if (status == 0) return loadResult;
-                    }
-                    else Thread.Sleep(1000);
-                }
+                var loadResult = waitForCertificates();
+                if (loadResult != null) return loadResult;
             }
 
             result result;
@@ -589,15 +600,8 @@ namespace elbelia.form.ui32
             if (status != 2)
             {
                 logger.Info(Logging.logPattern, "T", "", "certificates not loaded. waiting for loading to be completed somewhere else.");
-                while (status != 2)
-                {
-                    if (status == 0)
-                    {
-                        var loadResult = loadCertificateInfos();
-                        if (status == 0) return loadResult;
-                    }
-                    else Thread.Sleep(1000);
-                }
+                var loadResult = waitForCertificates();
+                if (loadResult != null) return loadResult;
             }
 
             result result = new result();
