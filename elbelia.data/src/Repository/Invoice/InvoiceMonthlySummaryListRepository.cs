@@ -29,12 +29,7 @@ namespace elbelia.data.Repository.Invoice
 			string orderByCondition = ConvertSortExpressions2OrderBy(sortExpressions);
 			string whereCondition = ConvertFilterExpressions2Where(filterExpression);
 
-			string sql = $@"select * 
-                                            from hmeffe.invoicesmonthlysummaryview
-                                            where {whereCondition} 
-                                            order by {orderByCondition}";
-
-			List<invoicesmonthlysummaryview> result = EFaturaContext.Database.SqlQuery<invoicesmonthlysummaryview>(sql).ToList();
+			List<invoicesmonthlysummaryview> result = EFaturaContext.invoicesmonthlysummaryview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition).ToList();
 
 			totalCount = result.Count;
 			return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());

@@ -29,12 +29,7 @@ namespace elbelia.data.Repository.Invoice
 			string orderByCondition = ConvertSortExpressions2OrderBy(sortExpressions);
 			string whereCondition = ConvertFilterExpressions2Where(filterExpression);
 
-			string sql = $@"select * 
-                                            from hmeffe.invoicesactionwaitingview
-                                            where {whereCondition} 
-                                            order by {orderByCondition}";
-
-			List<invoicesactionwaitingview> result = EFaturaContext.Database.SqlQuery<invoicesactionwaitingview>(sql).ToList();
+			List<invoicesactionwaitingview> result = EFaturaContext.invoicesactionwaitingview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition).ToList();
 
 			totalCount = result.Count();
 			return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());

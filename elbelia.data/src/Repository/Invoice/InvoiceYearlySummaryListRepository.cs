@@ -29,12 +29,7 @@ namespace elbelia.data.Repository.Invoice
             string orderByCondition = ConvertSortExpressions2OrderBy(sortExpressions);
             string whereCondition = ConvertFilterExpressions2Where(filterExpression);
 
-            string sql = $@"select * 
-                                            from hmeffe.invoicesyearlysummaryview
-                                            where {whereCondition} 
-                                            order by {orderByCondition}";
-
-            List<invoicesyearlysummaryview> result = EFaturaContext.Database.SqlQuery<invoicesyearlysummaryview>(sql).ToList();
+            List<invoicesyearlysummaryview> result = EFaturaContext.invoicesyearlysummaryview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition).ToList();
             totalCount = result.Count;
 
             return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());
