@@ -8,6 +8,14 @@ using System.Security.Cryptography.Xml;
 using System.Text;
 using System.Xml;
 using elbelia.common.Enums;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using ralvoNor;
 using ralvoNor.transactions;
 using Xunit;
@@ -63,6 +71,39 @@ namespace elbelia.tests
         }
 
         [Fact]
+        public void SignXmlSerialRefusesAnExpiredCertificate()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "expired-" + Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            var pair = keys.GenerateKeyPair();
+            var name = new X509Name("CN=Eski Firma,SERIALNUMBER=2222222222");
+            var generator = new X509V3CertificateGenerator();
+            generator.SetSerialNumber(BigInteger.One);
+            generator.SetIssuerDN(name);
+            generator.SetSubjectDN(name);
+            generator.SetNotBefore(new DateTime(2020, 1, 1));
+            generator.SetNotAfter(new DateTime(2021, 1, 1));
+            generator.SetPublicKey(pair.Public);
+            generator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature));
+            var store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("eski", new AsymmetricKeyEntry(pair.Private),
+                new[] { new X509CertificateEntry(generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private))) });
+            using (var file = File.Create(Path.Combine(dir, "222222_eski.pfx")))
+                store.Save(file, "222222".ToCharArray(), new SecureRandom());
+
+            var presenter = LoadPresenter(dir);
+            string hashKey = presenter.CertiticateInfos[0].HashStructreKeyValue;
+            presenter.setPinInfo(hashKey, "222222");
+            using (var integratorKey = new RSACryptoServiceProvider(2048))
+            {
+                var result = presenter.signXmlSerial(Encoding.UTF8.GetBytes(IntegratorSignedXml(integratorKey)), hashKey);
+                Assert.Equal("Sertifika validasyon testlerinden geçemedi...", Assert.Single(result.getErrors));
+            }
+        }
+
+        [Fact]
         public void VerifySignedXmlRejectsAChangedDocument()
         {
             var presenter = LoadPresenter();
@@ -78,7 +119,7 @@ namespace elbelia.tests
         /// Opens a config with the signing settings the way Form1 does, and loads the PFX
         /// certificates into a presenter as loadCertificateInfos does.
         /// </summary>
-        internal static HMECertificatePresenter LoadPresenter()
+        internal static HMECertificatePresenter LoadPresenter(string pfxDir = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "signing-" + Guid.NewGuid());
             Directory.CreateDirectory(dir);
@@ -87,7 +128,7 @@ namespace elbelia.tests
                 { "licenseFilePath", "lisans.xml" }, { "errorLogFilePath", "log/error.log" },
                 { "warningLogFilePath", "log/warning.log" }, { "stdLogFilePath", "log/std.log" },
                 { "smartCardConfigFilePath", "smartcard-config.xml" }, { "xmlSignConfFilePath", "xmlsignature-config.xml" },
-                { "dsSignatureParentNodeName", "ext:ExtensionContent" }, { "signPfxFilesDir", PfxDir },
+                { "dsSignatureParentNodeName", "ext:ExtensionContent" }, { "signPfxFilesDir", pfxDir ?? PfxDir },
                 { "cryptPfxFilesDir", "pfx" }, { "resourcemanagers", "PfxFile" },
                 { "certValidationFile", "certval-policy.xml" }, { "certValidationFileMM", "certval-policy-mm.xml" },
                 { "policyFilePath", "policy.xml" }, { "contextPath", "." },

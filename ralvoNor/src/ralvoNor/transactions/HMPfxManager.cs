@@ -72,6 +72,7 @@ namespace ralvoNor.transactions
                 if (eCert.getExtensions().getKeyUsage().isDigitalSignature())
                 {
                     signingBouncyKeyEntry = p12.GetKey(alias);
+                    signingCertificate = eCert;
                     return signingCertificate;
                 }
             }
@@ -525,6 +526,11 @@ namespace ralvoNor.transactions
                     if (certificate == null)
                     {
                         returnResult.addError("Talep edilen sertifika bulunamadı");
+                        return returnResult;
+                    }
+                    if (!validateCertificate(certificate))
+                    {
+                        returnResult.addError("Sertifika validasyon testlerinden geçemedi...");
                         return returnResult;
                     }
 

@@ -739,6 +739,11 @@ namespace ralvoNor.transactions
                         res.addError("Talep edilen sertifika bulunamadı");
                         return res;
                     }
+                    if (!validateCertificate(cert))
+                    {
+                        res.addError("Sertifika validasyon testlerinden geçemedi...");
+                        return res;
+                    }
 
                     signature.addKeyInfo(cert);
                     KeyInfo keyInfo = signature.createOrGetKeyInfo();
