@@ -152,7 +152,7 @@ namespace elbelia.form.ui32
                     {
                         HttpClient httpClient = new HttpClient();
                         HttpRequestMessage requestMessage = new HttpRequestMessage(HttpMethod.Post, "https://ebelgebasvuru.gib.gov.tr/api/v1/efaturabasvuru/basvuruSorgula");
-                        StringContent stringContent = new StringContent("{\"vknTckn\":\"#VKN#\"}".Replace("#VKN#", customerTaxnumberInCustomers), Encoding.UTF8, "application/json");
+                        StringContent stringContent = new StringContent("{\"vknTckn\":\"#VKN#\"}".Replace("#VKN#", companylist.Where(t => t.company_id == Tools.IsItNumber(cmbprocessaccount.SelectedValue.ToString())).FirstOrDefault()?.vergi_no), Encoding.UTF8, "application/json");
                         requestMessage.Content = stringContent;
 
                         // POST request'i gönder
