@@ -66,6 +66,7 @@ namespace elbelia.tests
         public void ReplaceWCIReplacesWholeWordsOnly()
         {
             Assert.Equal("dbid = 1 and faturano = 'x'", "Id = 1 and InvoiceID = 'x'".ReplaceWCI("Id", "dbid").ReplaceWCI("InvoiceID", "faturano"));
+            Assert.Equal("dbid = 1 and name.Contains(\"Id Yazılım\")", "Id = 1 and name.Contains(\"Id Yazılım\")".ReplaceWCI("Id", "dbid"));
         }
 
         [Fact]

@@ -63,11 +63,12 @@ namespace elbelia.common
         }
 
         /// <summary>
-        /// Replaces whole words only, case-insensitively; a null string stays null.
+        /// Replaces whole words only, case-insensitively, and none inside quotes (a filter's values);
+        /// a null string stays null.
         /// </summary>
         public static string ReplaceWCI(this string value, string oldWord, string newWord)
         {
-            return value == null ? null : Regex.Replace(value, @"\b" + Regex.Escape(oldWord) + @"\b", newWord.Replace("$", "$$"), RegexOptions.IgnoreCase);
+            return value == null ? null : Regex.Replace(value, "\"[^\"]*\"|'[^']*'|" + @"\b" + Regex.Escape(oldWord) + @"\b", m => m.Value[0] == '"' || m.Value[0] == '\'' ? m.Value : newWord, RegexOptions.IgnoreCase);
         }
     }
 }
