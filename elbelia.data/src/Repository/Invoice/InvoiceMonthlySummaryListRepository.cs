@@ -29,9 +29,9 @@ namespace elbelia.data.Repository.Invoice
 			string orderByCondition = ConvertSortExpressions2OrderBy(sortExpressions);
 			string whereCondition = ConvertFilterExpressions2Where(filterExpression);
 
-			List<invoicesmonthlysummaryview> result = EFaturaContext.invoicesmonthlysummaryview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition).ToList();
+			IQueryable<invoicesmonthlysummaryview> result = EFaturaContext.invoicesmonthlysummaryview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition);
 
-			totalCount = result.Count;
+			totalCount = result.Count();
 			return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());
 
 

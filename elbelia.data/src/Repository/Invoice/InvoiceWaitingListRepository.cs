@@ -29,7 +29,7 @@ namespace elbelia.data.Repository.Invoice
 			string orderByCondition = ConvertSortExpressions2OrderBy(sortExpressions);
 			string whereCondition = ConvertFilterExpressions2Where(filterExpression);
 
-			List<invoicesactionwaitingview> result = EFaturaContext.invoicesactionwaitingview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition).ToList();
+			IQueryable<invoicesactionwaitingview> result = EFaturaContext.invoicesactionwaitingview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition);
 
 			totalCount = result.Count();
 			return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());

@@ -29,8 +29,8 @@ namespace elbelia.data.Repository.Invoice
             string orderByCondition = ConvertSortExpressions2OrderBy(sortExpressions);
             string whereCondition = ConvertFilterExpressions2Where(filterExpression);
 
-            List<invoicesyearlysummaryview> result = EFaturaContext.invoicesyearlysummaryview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition).ToList();
-            totalCount = result.Count;
+            IQueryable<invoicesyearlysummaryview> result = EFaturaContext.invoicesyearlysummaryview.AsQueryable().Where(whereCondition).OrderBy(orderByCondition);
+            totalCount = result.Count();
 
             return DataToEntities(result.Skip(startRowIndex).Take(maximumRows).ToList());
 
